@@ -1,0 +1,64 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Collections;
+using System.Runtime.InteropServices.ComTypes;
+
+namespace EVSATIX
+{
+	internal sealed class IPAXPCPOSCoClassEvents_EventProvider : System.IDisposable, IPAXPCPOSCoClassEvents_Event
+	{
+		private void Init()
+		{
+			IConnectionPoint connectionPoint = null;
+			Guid riid = new Guid(new byte[]
+			{
+				78,
+				86,
+				82,
+				147,
+				69,
+				166,
+				111,
+				74,
+				155,
+				146,
+				97,
+				253,
+				246,
+				73,
+				220,
+				199
+			});
+			((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out connectionPoint);
+			// Cached so later subscriptions reuse the same connection point instead of looking it
+			// up again.
+			this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+			// Holds every sink helper advised through this provider.
+			this.m_aEventSinkHelpers = new ArrayList();
+		}
+
+		/// <summary>
+		/// Init is not run here, so the connection point is only looked up when Init is called.
+		/// </summary>
+		public IPAXPCPOSCoClassEvents_EventProvider(object container)
+		{
+			// Weak reference so this provider does not keep the COM object alive; Init casts
+			// Target without a null check, so it must run while the container is still reachable.
+			this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointContainer)container, false);
+		}
+
+		public void Dispose()
+		{
+			// Finalize runs the same teardown, and SuppressFinalize afterwards stops the GC from
+			// running it a second time.
+			this.Finalize();
+			System.GC.SuppressFinalize(this);
+		}
+
+		private System.WeakReference m_wkConnectionPointContainer;
+
+		private ArrayList m_aEventSinkHelpers;
+
+		private IConnectionPoint m_ConnectionPoint;
+	}
+}
