@@ -3,5 +3,6 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+gcc -shared -fPIC -O2 -o stubs/modemlines/libmodemlines.so stubs/modemlines/modemlines.c -ldl
 dotnet build Enterprise.slnx
-dotnet test Enterprise.slnx --no-build
+LD_PRELOAD="$PWD/stubs/modemlines/libmodemlines.so" dotnet test Enterprise.slnx --no-build
