@@ -17,6 +17,12 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// call to the COM object by that id. Keep the ids as they are, or calls reach the wrong
     /// method.
     /// </summary>
+    /// <summary>
+    /// Raised for every sale packet the scale sends; += and -= reach the control through the event
+    /// provider named on __CalbevanScaleOCX3_Event.
+    /// </summary>
+    public virtual extern event __CalbevanScaleOCX3_ReceiveSalePacketEventHandler ReceiveSalePacket;
+    
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispIdAttribute(((int)(1610809352)))]
     public virtual extern void OpenConnection([InAttribute()] short NewPort);

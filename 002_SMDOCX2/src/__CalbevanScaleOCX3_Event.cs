@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 /// </summary>
 [ComEventInterface(typeof(__CalbevanScaleOCX3), typeof(__CalbevanScaleOCX3_EventProvider))]
 [TypeLibType(TypeLibTypeFlags.FHidden)]
-internal interface __CalbevanScaleOCX3_Event
+public interface __CalbevanScaleOCX3_Event
 {
     
     event __CalbevanScaleOCX3_ReceiveSalePacketEventHandler ReceiveSalePacket;

@@ -88,6 +88,12 @@ internal sealed partial class __CalbevanScaleOCX3_EventProvider : global::System
         }
     }
     
+    event __CalbevanScaleOCX3_ReceiveSalePacketEventHandler __CalbevanScaleOCX3_Event.ReceiveSalePacket
+    {
+        add { this.add_ReceiveSalePacket(value); }
+        remove { this.remove_ReceiveSalePacket(value); }
+    }
+    
     public __CalbevanScaleOCX3_EventProvider(object container)
     {
         this.m_ConnectionPointContainer = ((IConnectionPointContainer)(container));

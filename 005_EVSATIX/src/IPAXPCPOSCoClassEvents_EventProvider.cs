@@ -51,7 +51,7 @@ namespace EVSATIX
 		{
 			// Finalize runs the same teardown, and SuppressFinalize afterwards stops the GC from
 			// running it a second time.
-			this.Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 
