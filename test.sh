@@ -5,4 +5,4 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 gcc -shared -fPIC -O2 -o stubs/modemlines/libmodemlines.so stubs/modemlines/modemlines.c -ldl
 dotnet build Enterprise.slnx
-LD_PRELOAD="$PWD/stubs/modemlines/libmodemlines.so" dotnet test Enterprise.slnx --no-build
+LD_PRELOAD="$PWD/stubs/modemlines/libmodemlines.so" xvfb-run -a dotnet test Enterprise.slnx --no-build

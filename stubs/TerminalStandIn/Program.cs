@@ -24,6 +24,7 @@ namespace TerminalStandIn
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "nortalia": Nortalia.Run(input, output); return 0;
+                case "saman": Saman.Run(input, output); return 0;
                 default:
                     Console.Error.WriteLine("usage: TerminalStandIn.exe nortalia|selvotia|zalbenor|vpcpos|saman");
                     return 2;

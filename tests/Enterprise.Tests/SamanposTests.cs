@@ -1,0 +1,42 @@
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    public class SamanposTests
+    {
+        static readonly string Exe = ProgramRun.Exe("013_samanpos", "samanpos");
+
+        [Fact]
+        public void ConfirmedSaleExitsWithTheCardsFirstAndLastFourDigits()
+        {
+            using (var terminal = new TerminalLink("saman"))
+            {
+                Assert.Equal(ProgramRun.Seen(60377890), ProgramRun.Run(Exe, terminal.Folder, "maRPass1288", "25000", "12", "customer"));
+            }
+        }
+
+        [Fact]
+        public void DeclinedSaleExitsWithTheResponseCode()
+        {
+            using (var terminal = new TerminalLink("saman"))
+            {
+                Assert.Equal(51, ProgramRun.Run(Exe, terminal.Folder, "maRPass1288", "90000000"));
+            }
+        }
+
+        [Theory]
+        [InlineData("wrong", "25000", -1)]
+        [InlineData("maRPass1288", "many", -2)]
+        [InlineData("maRPass1288", "999", -3)]
+        public void ArgumentChecksExitBeforeThePort(string key, string amount, int exitCode)
+        {
+            Assert.Equal(ProgramRun.Seen(exitCode), ProgramRun.Run(Exe, TerminalLink.Root, key, amount));
+        }
+
+        [Fact]
+        public void SaleWithNoTerminalExitsWithMinusFour()
+        {
+            Assert.Equal(ProgramRun.Seen(-4), ProgramRun.Run(Exe, TerminalLink.Root, "maRPass1288", "25000"));
+        }
+    }
+}
