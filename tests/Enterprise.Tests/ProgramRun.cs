@@ -13,11 +13,18 @@ namespace Enterprise.Tests
 
         public static int Run(string exe, string workingDirectory, params string[] args)
         {
+            return RunThroughProxy(exe, workingDirectory, null, args);
+        }
+
+        /// <summary>As Run, with http_proxy set for the program.</summary>
+        public static int RunThroughProxy(string exe, string workingDirectory, string httpProxy, params string[] args)
+        {
             var start = new ProcessStartInfo("mono", "\"" + exe + "\" " + string.Join(" ", args))
             {
                 WorkingDirectory = workingDirectory,
                 UseShellExecute = false
             };
+            if (httpProxy != null) start.EnvironmentVariables["http_proxy"] = httpProxy;
             using (var process = Process.Start(start))
             {
                 process.WaitForExit();

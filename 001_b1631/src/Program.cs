@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+
+namespace b1631
+{
+    static class Program
+    {
+        /// <summary>
+        /// Form1 does its whole job from the command line in its constructor and exits with its result.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(new Form1());
+        }
+    }
+}
