@@ -301,7 +301,9 @@ namespace ZALBENOR
 
                 // --- This Process Wait to Receive the Rest Message from POS Device
                 CurrDataChunck = new byte[comport.BytesToRead];
-                comport.Read(CurrDataChunck, 0, CurrDataChunck.Length);
+                // Nothing more waiting is nothing to read: Mono's Read of zero bytes blocks until data comes.
+                if (CurrDataChunck.Length > 0)
+                    comport.Read(CurrDataChunck, 0, CurrDataChunck.Length);
                 copyLen = Math.Min(CurrDataChunck.Length, GlobalBuff.Length - GlobalBuffLen);
                 System.Buffer.BlockCopy(CurrDataChunck, 0, GlobalBuff, GlobalBuffLen, copyLen);
                 GlobalBuffLen = GlobalBuffLen + copyLen;
@@ -693,7 +695,7 @@ namespace ZALBENOR
 
 
                 // --- Check Port is Open
-                comport.ReceivedBytesThreshold = 1;
+                // ReceivedBytesThreshold is left at its default of 1: Mono's SerialPort throws when it is set.
                 if (comport.IsOpen == false)
                     return -80;
 

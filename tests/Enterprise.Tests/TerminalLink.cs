@@ -16,12 +16,24 @@ namespace Enterprise.Tests
         readonly string previousDirectory = Environment.CurrentDirectory;
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "terminal-" + Guid.NewGuid().ToString("N"));
 
+        /// <summary>The stand-in in the given mode; with no mode, a terminal that never answers.</summary>
         public TerminalLink(string mode, string portName = "COM1")
+            : this(portName, true, "EXEC:\"" + (mode == null ? "sleep 600" : "mono " + Path.Combine(Root, "stubs/TerminalStandIn/bin/Debug/net48/TerminalStandIn.exe") + " " + mode) + "\"")
+        {
+        }
+
+        /// <summary>A terminal that is a shell script.</summary>
+        public static TerminalLink Answering(string script)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "terminal-" + Guid.NewGuid().ToString("N") + ".sh");
+            File.WriteAllText(file, script);
+            return new TerminalLink("COM1", true, "EXEC:\"sh " + file + "\"");
+        }
+
+        TerminalLink(string portName, bool linked, string terminal)
         {
             Directory.CreateDirectory(Folder);
-            string standIn = Path.Combine(Root, "stubs/TerminalStandIn/bin/Debug/net48/TerminalStandIn.exe");
-            string command = mode == null ? "sleep 600" : "mono " + standIn + " " + mode;
-            socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + portName + ",raw,echo=0 EXEC:\"" + command + "\",pty,raw,echo=0")
+            socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + portName + ",raw,echo=0 " + terminal + ",pty,raw,echo=0")
             {
                 WorkingDirectory = Folder,
                 UseShellExecute = false
