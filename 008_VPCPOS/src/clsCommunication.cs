@@ -85,7 +85,7 @@ namespace VPCPOS
 			{
 				COMSetting();
 			}
-			srPort = new SerialPort("COM" + Registry.GetValue(keyName, "PortNumber", 1).ToString(), Conversions.ToInteger(Registry.GetValue(keyName, "BaudRate", 115200).ToString()), Parity.None, 8, StopBits.One);
+			srPort = new SerialPort("COM" + Registry.GetValue(keyName, "PortNumber", 1).ToString(), Conversions.ToInteger(Registry.GetValue(keyName, "BuadRate", 115200).ToString()), Parity.None, 8, StopBits.One);
 		}
 
 		public int PortNumber

@@ -27,6 +27,7 @@ namespace TerminalStandIn
                 case "saman": Saman.Run(input, output); return 0;
                 case "selvotia": Selvotia.Run(input, output); return 0;
                 case "zalbenor": Zalbenor.Run(input, output); return 0;
+                case "vpcpos": Vpcpos.Run(input, output); return 0;
                 default:
                     Console.Error.WriteLine("usage: TerminalStandIn.exe nortalia|selvotia|zalbenor|vpcpos|saman");
                     return 2;
