@@ -38,10 +38,12 @@ namespace NorraVia
 				frm.Username = UserName;
 				frm.Password = Password;
 				frm.ConnectionString = ConnectionString;
-				dlgResult = frm.ShowDialog();
 				// FileName is taken whatever button closed the dialog, so a cancelled dialog can
-				// still leave a path. Null becomes empty.
-				string selectedName = frm.FileName;
+				// still leave a path. Null becomes empty. It is taken as the dialog closes: Mono
+				// drops the tree's selection once the closed dialog's handle is gone.
+				string selectedName = null;
+				frm.FormClosing += (sender, e) => selectedName = frm.FileName;
+				dlgResult = frm.ShowDialog();
 				fileName = selectedName == null ? string.Empty : selectedName.Trim();
 				// A bare drive such as "C:" becomes "C:\" so it is a rooted path.
 				if (fileName.EndsWith(":")) {
