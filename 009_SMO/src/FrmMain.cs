@@ -7,8 +7,9 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Common;
+using View = Microsoft.SqlServer.Management.Smo.View;
 using System.Linq;
-using ScriptEngine;
+
 
 using System.IO;
 using Microsoft.Win32;
@@ -717,7 +718,7 @@ namespace SMO
                 Database db = tvItems.SelectedNode.GetDatabase();
                 
 
-                var engine = new ScriptEngine.ScriptEngine(db);
+                var engine = new ScriptEngine(db);
                 engine.InitRun += new EventHandler<ScriptEngine.InitRunEventArgs>(engine_InitRun);
                 engine.NextScriptRunning += new EventHandler<ScriptEngine.NextScriptRunningEventArgs>(engine_NextScriptRunning);
 

@@ -7,32 +7,95 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
+    public enum eDotNetBarStyle { Office2003, Office2007 }
+
+    public enum eColorSchemePart { None, PanelBackground, PanelBackground2, PanelBorder, PanelText }
+
+    public enum eBorderType { None, SingleLine }
+
+    public enum eButtonColor { BlueWithBackground, Orange, OrangeWithBackground }
+
+    public enum eButtonStyle { Default, ImageAndText }
+
+    public enum eBarType { Toolbar, StatusBar }
+
     public class Office2007Form : Form
     {
     }
 
     public class ButtonX : Button
     {
+        public eButtonColor ColorTable { get; set; }
     }
 
     public class LabelX : Label
     {
     }
 
+    /// <summary>A colour given by a part of the colour scheme.</summary>
+    public class ColorEx
+    {
+        public eColorSchemePart ColorSchemePart { get; set; }
+    }
+
+    public class ItemStyle
+    {
+        public ItemStyle()
+        {
+            BackColor1 = new ColorEx();
+            BackColor2 = new ColorEx();
+            BorderColor = new ColorEx();
+            ForeColor = new ColorEx();
+        }
+
+        public StringAlignment Alignment { get; set; }
+        public ColorEx BackColor1 { get; private set; }
+        public ColorEx BackColor2 { get; private set; }
+        public ColorEx BorderColor { get; private set; }
+        public ColorEx ForeColor { get; private set; }
+        public eBorderType Border { get; set; }
+        public int GradientAngle { get; set; }
+    }
+
+    public class ColorScheme
+    {
+        public Color ItemDesignTimeBorder { get; set; }
+    }
+
     public class PanelEx : Panel
     {
+        public PanelEx()
+        {
+            Style = new ItemStyle();
+            ColorScheme = new ColorScheme();
+        }
+
+        public Color CanvasColor { get; set; }
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
+        public ItemStyle Style { get; private set; }
+        public ColorScheme ColorScheme { get; private set; }
     }
 
-    public class Bar : ToolStrip
+    public class Bar : ToolStrip, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(); }
+
+        public eDotNetBarStyle Style { get; set; }
+        public eBarType BarType { get; set; }
+        public bool Stretch { get; set; }
     }
 
-    public class BaseItem : ToolStripButton
+    /// <summary>A bar item; one with sub items opens them as a drop-down.</summary>
+    public class BaseItem : ToolStripMenuItem
     {
+        public ToolStripItemCollection SubItems { get { return DropDownItems; } }
     }
 
     public class ButtonItem : BaseItem
     {
+        public eButtonStyle ButtonStyle { get; set; }
+        public int ImagePaddingHorizontal { get; set; }
     }
 
     public class LabelItem : BaseItem
@@ -42,12 +105,25 @@ namespace DevComponents.DotNetBar
 
 namespace DevComponents.DotNetBar.Controls
 {
+    /// <summary>The border style of a text box, named by its class.</summary>
+    public class ElementStyle
+    {
+        public string Class { get; set; }
+    }
+
     public class TextBoxX : TextBox
     {
+        public TextBoxX()
+        {
+            Border = new ElementStyle();
+        }
+
+        public ElementStyle Border { get; private set; }
     }
 
     public class ComboBoxEx : ComboBox
     {
+        public eDotNetBarStyle Style { get; set; }
     }
 
     public class CheckBoxX : CheckBox
