@@ -52,7 +52,7 @@ namespace DatabaseSetup
             // straight from DateTime.Now.
             Calendar calendar;
            
-            if (Session.Language == Language.Persian)
+            if (Session.Language == Language.Farsi)
                 calendar = new PersianCalendar();
             else
                 calendar = new GregorianCalendar();
@@ -67,12 +67,12 @@ namespace DatabaseSetup
                 // day 5, 9:07 gives Backup_Sales_Dept_<year>0305_0907.bak.
                 txtFileName.Text = string.Format("Backup_{0}_{1}{2}{3}_{4}{5}.bak", company.Name.Replace(" ","_"), calendar.GetYear(DateTime.Now), calendar.GetMonth(DateTime.Now).ToString("00"), calendar.GetDayOfMonth(DateTime.Now).ToString("00"), 
                     DateTime.Now.Hour.ToString("00"), DateTime.Now.Minute.ToString("00"));
-                if (Session.Language == Language.Persian)
+                if (Session.Language == Language.Farsi)
                     txtLabel.Text = String.Format("نسخه پشتيبان {5} تاريخ {0}/{1}/{2} ساعت {3}:{4}", calendar.GetYear(DateTime.Now), calendar.GetMonth(DateTime.Now).ToString("00"), calendar.GetDayOfMonth(DateTime.Now).ToString("00"),
                     DateTime.Now.Hour.ToString("00"), DateTime.Now.Minute.ToString("00"), company.PersianTitle);
                 else
                     txtLabel.Text = String.Format("Backup {5} Date {0}/{1}/{2} Time {3}:{4}", calendar.GetYear(DateTime.Now), calendar.GetMonth(DateTime.Now).ToString("00"), calendar.GetDayOfMonth(DateTime.Now).ToString("00"),
-                    DateTime.Now.Hour.ToString("00"), DateTime.Now.Minute.ToString("00"), Session.Language == Language.Persian ? company.PersianTitle : company.EnglishTitle);
+                    DateTime.Now.Hour.ToString("00"), DateTime.Now.Minute.ToString("00"), Session.Language == Language.Farsi ? company.PersianTitle : company.EnglishTitle);
             }
         }
 

@@ -186,7 +186,7 @@ namespace DatabaseSetup
             // 
             // sqlBrowser
             // 
-            this.sqlBrowser.BrowseMode = NorraVia.BrowseMode.Folder;
+            this.sqlBrowser.BrowseMode = NorraVia.BrowseMode.Directories;
             this.sqlBrowser.Password = null;
             this.sqlBrowser.Server = null;
             this.sqlBrowser.UserName = null;

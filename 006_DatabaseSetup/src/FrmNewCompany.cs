@@ -79,7 +79,7 @@ namespace DatabaseSetup
                     databaseUpdater.AppendText(error, true);
                 else
                 {
-                    string scriptsPath = UpdateInstallerHelper.ExtractScripts();
+                    string scriptsPath = Helper.ExtractScripts();
                     databaseUpdater.Update(txtDBName.Text, false, "", scriptsPath);
                     error = Helper.SetDatabaseTitle(txtDBName.Text, txtCompanyName.Text);
                     // In /Auto mode, or when setting the title failed, the outcome goes to the log

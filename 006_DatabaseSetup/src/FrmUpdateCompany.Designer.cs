@@ -1,3 +1,4 @@
+using UpdateInstaller.Controls;
 namespace DatabaseSetup
 {
     partial class FrmUpdateCompany

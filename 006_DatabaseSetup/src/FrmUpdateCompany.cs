@@ -25,7 +25,7 @@ namespace DatabaseSetup
                 databaseUpdater.Canceled = false;
                 databaseUpdater.ClearLog();
                 // Scripts are extracted once and shared by every selected company.
-                var filesPath = UpdateInstallerHelper.ExtractScripts();
+                var filesPath = Helper.ExtractScripts();
 
                 foreach (SgDatabaseInfo selectedDatabase in clbDatabases.CheckedItems)
                 {

@@ -17,9 +17,8 @@ namespace DatabaseSetup
         /// </summary>
         public static string ExtractScripts()
         {
-            // CodeBase is a URI. After GetDirectoryName it still starts with "file:\", which is
-            // stripped to leave a local path.
-            var filesPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Replace("file:\\", "");
+            // CodeBase is a URI; its local path is the executable's.
+            var filesPath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             var dirInfo = new DirectoryInfo(filesPath);
             var fileInfos = dirInfo.GetFiles("*.dat");
             if (fileInfos.Length > 0)

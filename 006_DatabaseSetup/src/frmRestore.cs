@@ -68,7 +68,7 @@ namespace DatabaseSetup
 
         private void btnBrowsePath_Click(object sender, EventArgs e)
         {
-            sqlBrowser.BrowseMode = BrowseMode.Backup;
+            sqlBrowser.BrowseMode = BrowseMode.FilesAndDirectories;
             sqlBrowser.Server = Session.Server;
             sqlBrowser.Password = Session.Password;
             sqlBrowser.UserName = Session.User;
@@ -202,7 +202,7 @@ namespace DatabaseSetup
 
         private void buttonX1_Click(object sender, EventArgs e)
         {
-            sqlBrowser.BrowseMode = BrowseMode.Directory;
+            sqlBrowser.BrowseMode = BrowseMode.Directories;
             sqlBrowser.Server = Session.Server;
             sqlBrowser.Password = Session.Password;
             sqlBrowser.UserName = Session.User;

@@ -26,10 +26,12 @@ namespace DevComponents.DotNetBar
     public class ButtonX : Button
     {
         public eButtonColor ColorTable { get; set; }
+        public object CommandParameter { get; set; }
     }
 
     public class LabelX : Label
     {
+        public object CommandParameter { get; set; }
     }
 
     /// <summary>A colour given by a part of the colour scheme.</summary>
@@ -90,6 +92,7 @@ namespace DevComponents.DotNetBar
     public class BaseItem : ToolStripMenuItem
     {
         public ToolStripItemCollection SubItems { get { return DropDownItems; } }
+        public object CommandParameter { get; set; }
     }
 
     public class ButtonItem : BaseItem
@@ -111,14 +114,26 @@ namespace DevComponents.DotNetBar.Controls
         public string Class { get; set; }
     }
 
+    /// <summary>The settings of a button a text box can show; kept, not shown.</summary>
+    public class InputButtonSettings
+    {
+        public int DisplayPosition { get; set; }
+        public Image Image { get; set; }
+        public string Text { get; set; }
+    }
+
     public class TextBoxX : TextBox
     {
         public TextBoxX()
         {
             Border = new ElementStyle();
+            ButtonCustom = new InputButtonSettings();
+            ButtonCustom2 = new InputButtonSettings();
         }
 
         public ElementStyle Border { get; private set; }
+        public InputButtonSettings ButtonCustom { get; private set; }
+        public InputButtonSettings ButtonCustom2 { get; private set; }
     }
 
     public class ComboBoxEx : ComboBox

@@ -4,7 +4,7 @@
 // parameters, is written to the log file and answered as done, with a row count for INSERT, UPDATE
 // and DELETE. xp_fixeddrives, xp_availablemedia and xp_dirtree answer from a folder of this machine
 // that stands for the server's disks (one subfolder a drive: <disks>/C is C:\). It remembers the
-// databases it was told to create or drop and answers a query on sys.databases from them; any other
+// user databases it was told to create or drop (creating one that exists fails, as on SQL Server) and answers a query on sys.databases with them; any other
 // SELECT gets an empty result. Nothing else is emulated. It also answers the SQL Server browser
 // request on UDP 1434, so that 127.0.0.1\ANYNAME resolves to its port.
 using System;
@@ -23,7 +23,7 @@ namespace ServiceStandIns
     {
         readonly int port;
         readonly string disks, logFile;
-        readonly List<string> databases = new List<string> { "master", "model", "msdb", "tempdb" };
+        readonly List<string> databases = new List<string>();
 
         public SqlServer(int port, string disks, string logFile)
         {
@@ -331,7 +331,13 @@ namespace ServiceStandIns
                         }
                         else if (match.Groups[1].Value.ToUpper() == "CREATE")
                         {
-                            if (!server.databases.Contains(match.Groups[2].Value, StringComparer.OrdinalIgnoreCase)) server.databases.Add(match.Groups[2].Value);
+                            if (server.databases.Contains(match.Groups[2].Value, StringComparer.OrdinalIgnoreCase))
+                            {
+                                reply.AddRange(Error(1801, "Database '" + match.Groups[2].Value + "' already exists. Choose a different database name."));
+                                reply.AddRange(Done(0x02, 0));
+                                return reply.ToArray();
+                            }
+                            server.databases.Add(match.Groups[2].Value);
                         }
                         else server.databases.RemoveAll(name => string.Equals(name, match.Groups[2].Value, StringComparison.OrdinalIgnoreCase));
                     }
@@ -441,6 +447,23 @@ namespace ServiceStandIns
                 }
                 reply.AddRange(Done(0x10, count));
                 return reply.ToArray();
+            }
+
+            /// <summary>An ERROR token, as SQL Server sends for a failed statement (severity 16).</summary>
+            byte[] Error(int number, string message)
+            {
+                var error = new List<byte>();
+                error.AddRange(BitConverter.GetBytes(number));
+                error.AddRange(new byte[] { 1, 16 });
+                error.AddRange(BitConverter.GetBytes((ushort)message.Length));
+                error.AddRange(Encoding.Unicode.GetBytes(message));
+                error.AddRange(BVarChar("LOCALHOST"));
+                error.AddRange(BVarChar(""));
+                error.AddRange(Tds72 ? BitConverter.GetBytes(1) : BitConverter.GetBytes((ushort)1));
+                var token = new List<byte> { 0xAA };
+                token.AddRange(BitConverter.GetBytes((ushort)error.Count));
+                token.AddRange(error);
+                return token.ToArray();
             }
 
             byte[] DatabaseChange(string newName, string oldName)
