@@ -78,7 +78,8 @@ namespace RENNOTIA.ExportDBDataToFile
             exportItem.Name = txtExportItemName.Text;
             // A name with no extension gets .xls added, for example "Party" becomes "Party.xls",
             // while "Party.csv" is left unchanged.
-            exportItem.ExportFileName = System.IO.Path.HasExtension(txtExportFileName.Text) ? txtExportFileName.Text : txtExportFileName.Text + ".xls";
+            // An empty name stays empty, so that the check below refuses it.
+            exportItem.ExportFileName = txtExportFileName.Text.Length == 0 || System.IO.Path.HasExtension(txtExportFileName.Text) ? txtExportFileName.Text : txtExportFileName.Text + ".xls";
             exportItem.ExportSqlScript = txtExportSqlScript.Text;
             company.ExportItems = new System.Collections.Generic.List<ExportItem>()
                 {

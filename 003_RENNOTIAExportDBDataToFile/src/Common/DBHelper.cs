@@ -39,7 +39,8 @@ namespace RENNOTIA.ExportDBDataToFile.Common
         {
             // Connects through master so the server's database list can be read.
             currentDatabase = "master";
-            SqlConnection cn = new SqlConnection(GetConnectionString(dataSource, currentDatabase, userName, password));
+            // SMO takes a Microsoft.Data.SqlClient connection.
+            var cn = new Microsoft.Data.SqlClient.SqlConnection(GetConnectionString(dataSource, currentDatabase, userName, password));
             ServerConnection svrConnection = new ServerConnection(cn);
             Server server = new Server(svrConnection);
             // Materialising the list first means a failure while enumerating is raised here,

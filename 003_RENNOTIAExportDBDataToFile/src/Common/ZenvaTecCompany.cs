@@ -3,10 +3,9 @@ using System.Collections.Generic;
 namespace RENNOTIA.ExportDBDataToFile.Common
 {
     /// <summary>
-    /// Same shape as an ICompany source but does not declare the interface, so it cannot be passed
-    /// where ICompany is expected.
+    /// Built-in source program whose export list is fixed in code.
     /// </summary>
-    public class ZenvaTecCompany
+    public class ZenvaTecCompany : ICompany
     {
         private List<ExportItem> _exportItems;
 
