@@ -2,6 +2,7 @@
 //   ServiceStandIns.exe sqlserver <port> <disks folder> <log file>
 //   ServiceStandIns.exe shop <port> <productCode>:<stock>:<price> ...
 //   ServiceStandIns.exe upload <port> <folder>
+//   ServiceStandIns.exe lanpos <port>
 // Each runs until it is stopped.
 using System;
 using System.Linq;
@@ -17,8 +18,9 @@ namespace ServiceStandIns
                 case "sqlserver": new SqlServer(int.Parse(args[1]), args[2], args[3]).Run(); return 0;
                 case "shop": new Shop(int.Parse(args[1]), args.Skip(2)).Run(); return 0;
                 case "upload": new Upload(int.Parse(args[1]), args[2]).Run(); return 0;
+                case "lanpos": new LanPos(int.Parse(args[1])).Run(); return 0;
                 default:
-                    Console.Error.WriteLine("usage: ServiceStandIns.exe sqlserver|shop|upload <port> ...");
+                    Console.Error.WriteLine("usage: ServiceStandIns.exe sqlserver|shop|upload|lanpos <port> ...");
                     return 2;
             }
         }
