@@ -45,13 +45,6 @@ namespace Enterprise.Tests
             finally { File.Delete(package); }
         }
 
-        /// <summary>The form on screen, so that its buttons take clicks.</summary>
-        static T Shown<T>(T form) where T : Form
-        {
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
 
         [Fact]
         public void AutoCreatesBothCompaniesRunsTheScriptsAndSetsTheTitles()
@@ -121,7 +114,7 @@ namespace Enterprise.Tests
                 Helper.CreateDatabase("Co2", @"C:\Data");
                 WithPackage(() => Dialogs.Answering("Yes", () =>
                 {
-                    var form = Shown(new FrmUpdateCompany());
+                    var form = Dialogs.Shown(new FrmUpdateCompany());
                     Dialogs.Control<CheckedListBox>(form, "clbDatabases").SetItemChecked(1, false);
                     Dialogs.Control<Button>(form, "btnUpdateDatabase").PerformClick();
                 }));
@@ -139,7 +132,7 @@ namespace Enterprise.Tests
                 Helper.CreateDatabase("Co1", @"C:\Data");
                 Dialogs.Answering("Yes", () =>
                 {
-                    var form = Shown(new FrmRemoveCompany());
+                    var form = Dialogs.Shown(new FrmRemoveCompany());
                     var companies = Dialogs.Control<CheckedListBox>(form, "clbDatabases");
                     companies.SetItemChecked(0, true);
                     Dialogs.Control<Button>(form, "btnUpdateDatabase").PerformClick();
@@ -157,7 +150,7 @@ namespace Enterprise.Tests
                 Helper.CreateDatabase("Co1", @"C:\Data");
                 Dialogs.Answering("OK", () =>
                 {
-                    var form = Shown(new FrmBackup());
+                    var form = Dialogs.Shown(new FrmBackup());
                     Dialogs.Control<ComboBox>(form, "cbCompanies").SelectedIndex = 0;
                     Dialogs.Control<TextBox>(form, "txtPath").Text = @"C:\Backup";
                     Dialogs.Control<TextBox>(form, "txtFileName").Text = "co1.bak";

@@ -30,6 +30,14 @@ namespace Enterprise.Tests
             finally { Volatile.Write(ref done, true); }
         }
 
+        /// <summary>The form on screen, so that its buttons take clicks.</summary>
+        public static T Shown<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
         /// <summary>A form's control, as the designer named it.</summary>
         public static T Control<T>(object form, string name)
         {

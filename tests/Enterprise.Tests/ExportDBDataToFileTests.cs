@@ -28,16 +28,10 @@ namespace Enterprise.Tests
             Directory.Delete(folder, true);
         }
 
-        static T Shown<T>(T form) where T : Form
-        {
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
 
         static FrmCompany Save(string name, string item, string file, string script)
         {
-            var form = Shown(new FrmCompany());
+            var form = Dialogs.Shown(new FrmCompany());
             Dialogs.Control<TextBox>(form, "txtCompanyName").Text = name;
             Dialogs.Control<TextBox>(form, "txtExportItemName").Text = item;
             Dialogs.Control<TextBox>(form, "txtExportFileName").Text = file;
@@ -81,7 +75,7 @@ namespace Enterprise.Tests
             using (var sql = new StandIn("sqlserver", 14341, "disks", "sql.log"))
             {
                 Directory.CreateDirectory(sql.File("disks"));
-                var form = Shown(new FrmMain());
+                var form = Dialogs.Shown(new FrmMain());
                 Dialogs.Control<TextBox>(form, "txtServer").Text = "127.0.0.1,14341";
                 Dialogs.Control<ComboBox>(form, "cmbDatabases").Text = "zenvatec";
                 Dialogs.Control<ComboBox>(form, "cmbCompanies").SelectedIndex = 1;
