@@ -18,21 +18,24 @@ namespace Enterprise.Tests
 
         /// <summary>The stand-in in the given mode; with no mode, a terminal that never answers.</summary>
         public TerminalLink(string mode, string portName = "COM1")
-            : this(portName, true, "EXEC:\"" + (mode == null ? "sleep 600" : "mono " + Path.Combine(Root, "stubs/TerminalStandIn/bin/Debug/net48/TerminalStandIn.exe") + " " + mode) + "\"")
+            : this(portName, "EXEC:\"" + (mode == null ? "sleep 600" : "mono " + Path.Combine(Root, "stubs/TerminalStandIn/bin/Debug/net48/TerminalStandIn.exe") + " " + mode) + "\"", null)
         {
         }
 
         /// <summary>A terminal that is a shell script.</summary>
         public static TerminalLink Answering(string script)
         {
-            string file = Path.Combine(Path.GetTempPath(), "terminal-" + Guid.NewGuid().ToString("N") + ".sh");
-            File.WriteAllText(file, script);
-            return new TerminalLink("COM1", true, "EXEC:\"sh " + file + "\"");
+            return new TerminalLink("COM1", null, script);
         }
 
-        TerminalLink(string portName, bool linked, string terminal)
+        TerminalLink(string portName, string terminal, string script)
         {
             Directory.CreateDirectory(Folder);
+            if (script != null)
+            {
+                File.WriteAllText(Path.Combine(Folder, "terminal.sh"), script);
+                terminal = "EXEC:\"sh " + Path.Combine(Folder, "terminal.sh") + "\"";
+            }
             socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + portName + ",raw,echo=0 " + terminal + ",pty,raw,echo=0")
             {
                 WorkingDirectory = Folder,
