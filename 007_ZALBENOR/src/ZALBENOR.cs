@@ -434,10 +434,6 @@ namespace ZALBENOR
                         TransCode = PCPOSEventArgs.TransCode
                     };
 
-                    // Setting this flag releases the busy-wait in the *Synch methods.
-                    // SynchSendTransResult has to be assigned before it.
-                    Synch_DataRcv_Flag = true;
-
                 }
                 else
                 {
@@ -474,8 +470,6 @@ namespace ZALBENOR
                         CardNo = PCPOSEventArgs.CardNo,
                         TransCode = PCPOSEventArgs.TransCode
                     };
-
-                    Synch_DataRcv_Flag = true;
                 }
 
 
@@ -488,6 +482,10 @@ namespace ZALBENOR
                 comport.DiscardInBuffer();
                 comport.DiscardOutBuffer();
                 comport.Close();
+
+                // Setting this flag releases the busy-wait in the *Synch methods, only once the
+                // port is closed. SynchSendTransResult has to be assigned before it.
+                Synch_DataRcv_Flag = true;
 
                 // Raised after the port is closed, so a handler can start the next request
                 // straight away.
@@ -540,10 +538,6 @@ namespace ZALBENOR
                 TransCode = PCPOSEventArgs.TransCode
             };
 
-            // Releases the busy-wait in the *Synch methods, which then copy SynchSendTransResult
-            // assigned just above.
-            Synch_Timeout_Flag = true;
-
 
             // The port may already be closed if a reply finished first, and DiscardInBuffer throws
             // on a closed port.
@@ -555,6 +549,10 @@ namespace ZALBENOR
                 comport.DiscardOutBuffer();
                 comport.Close();
             }
+
+            // Releases the busy-wait in the *Synch methods, which then copy SynchSendTransResult
+            // assigned above.
+            Synch_Timeout_Flag = true;
 
             // Event Handler
             if (Data_Received != null)
