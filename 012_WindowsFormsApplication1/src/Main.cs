@@ -519,7 +519,7 @@ namespace WindowsFormsApplication1
             else if (BillAction.Text == "لغو پرداخت قبض")
             {
                 PcPos.AbortPcPosOperation();
-                SaleAction.Text = "خرید";
+                BillAction.Text = "پرداخت قبض";
             }
         }
 
