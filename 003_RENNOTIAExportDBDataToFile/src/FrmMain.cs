@@ -15,43 +15,12 @@ namespace RENNOTIA.ExportDBDataToFile
     /// Server and login, the source database, the source program (built-in or defined by the
     /// user) and the folder the program's exports are written to.
     /// </summary>
-    public class FrmMain : Form
+    public partial class FrmMain : Form
     {
-        readonly TextBox txtServer = new TextBox { Left = 120, Top = 12, Width = 250 };
-        readonly TextBox txtUser = new TextBox { Left = 120, Top = 40, Width = 250, Text = "sa" };
-        readonly TextBox txtPassword = new TextBox { Left = 120, Top = 68, Width = 250, UseSystemPasswordChar = true };
-        readonly Button btnDatabases = new Button { Left = 380, Top = 96, Width = 90, Text = "List" };
-        readonly ComboBox cmbDatabases = new ComboBox { Left = 120, Top = 96, Width = 250 };
-        readonly ComboBox cmbCompanies = new ComboBox { Left = 120, Top = 124, Width = 250, DropDownStyle = ComboBoxStyle.DropDownList };
-        readonly Button btnAddCompany = new Button { Left = 380, Top = 124, Width = 90, Text = "New..." };
-        readonly TextBox txtFolder = new TextBox { Left = 120, Top = 152, Width = 250 };
-        readonly Button btnFolder = new Button { Left = 380, Top = 152, Width = 90, Text = "..." };
-        readonly Button btnExport = new Button { Left = 120, Top = 188, Width = 120, Text = "Export" };
-        readonly Label lblStatus = new Label { Left = 12, Top = 224, Width = 458, Height = 40 };
-
         public FrmMain()
         {
-            Text = "Export database data to files";
-            ClientSize = new System.Drawing.Size(484, 270);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            Controls.AddRange(new Control[]
-            {
-                Caption("Server", 15), txtServer, Caption("User", 43), txtUser, Caption("Password", 71), txtPassword,
-                Caption("Database", 99), cmbDatabases, btnDatabases, Caption("Source program", 127), cmbCompanies, btnAddCompany,
-                Caption("Folder", 155), txtFolder, btnFolder, btnExport, lblStatus
-            });
-            btnDatabases.Click += (sender, e) => ListDatabases();
-            btnAddCompany.Click += (sender, e) => AddCompany();
-            btnFolder.Click += (sender, e) => ChooseFolder();
-            btnExport.Click += (sender, e) => Export();
+            InitializeComponent();
             LoadCompanies();
-        }
-
-        static Label Caption(string text, int top)
-        {
-            return new Label { Left = 12, Top = top, Width = 105, Text = text };
         }
 
         /// <summary>Reads the user's source programs back from the settings file, if there is one.</summary>
@@ -70,7 +39,7 @@ namespace RENNOTIA.ExportDBDataToFile
             cmbCompanies.SelectedIndex = 0;
         }
 
-        void ListDatabases()
+        void btnDatabases_Click(object sender, EventArgs e)
         {
             string database = "";
             try
@@ -90,7 +59,7 @@ namespace RENNOTIA.ExportDBDataToFile
             }
         }
 
-        void AddCompany()
+        void btnAddCompany_Click(object sender, EventArgs e)
         {
             var form = new FrmCompany();
             form.ShowDialog();
@@ -102,7 +71,7 @@ namespace RENNOTIA.ExportDBDataToFile
             cmbCompanies.SelectedIndex = cmbCompanies.Items.Count - 1;
         }
 
-        void ChooseFolder()
+        void btnFolder_Click(object sender, EventArgs e)
         {
             using (var dialog = new FolderBrowserDialog { SelectedPath = txtFolder.Text })
                 if (dialog.ShowDialog() == DialogResult.OK)
@@ -110,7 +79,7 @@ namespace RENNOTIA.ExportDBDataToFile
         }
 
         /// <summary>Runs each export of the chosen program on the database and writes its file.</summary>
-        void Export()
+        void btnExport_Click(object sender, EventArgs e)
         {
             var company = (ICompany)cmbCompanies.SelectedItem;
             try
@@ -123,7 +92,7 @@ namespace RENNOTIA.ExportDBDataToFile
                         Application.DoEvents();
                         WriteWorkbook(DBHelper.GetDataTable(connection, item.ExportSqlScript), Path.Combine(txtFolder.Text, item.ExportFileName));
                     }
-                lblStatus.Text = string.Join(", ", company.ExportItems.Select(i => i.ExportFileName)) + " → " + txtFolder.Text;
+                lblStatus.Text = string.Join(", ", company.ExportItems.Select(i => Path.Combine(txtFolder.Text, i.ExportFileName)));
             }
             catch (Exception ex)
             {

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 
 namespace DatabaseSetup
 {
@@ -12,41 +11,25 @@ namespace DatabaseSetup
     /// server opens; the session then holds them. Server=, User= and Password= on the command line
     /// fill the boxes, and with /Auto the login is tried without waiting for the user.
     /// </summary>
-    public class FrmLogin : Office2007Form
+    public partial class FrmLogin : Office2007Form
     {
-        readonly TextBoxX txtServer = new TextBoxX { Left = 110, Top = 15, Width = 200 };
-        readonly TextBoxX txtUser = new TextBoxX { Left = 110, Top = 45, Width = 200 };
-        readonly TextBoxX txtPassword = new TextBoxX { Left = 110, Top = 75, Width = 200, UseSystemPasswordChar = true };
-        readonly ButtonX btnOk = new ButtonX { Left = 150, Top = 110, Width = 75 };
-        readonly ButtonX btnCancel = new ButtonX { Left = 235, Top = 110, Width = 75, DialogResult = DialogResult.Cancel };
-
         public FrmLogin()
         {
+            InitializeComponent();
             bool farsi = Session.Language == Language.Farsi;
             Text = farsi ? "ورود" : "Login";
-            ClientSize = new System.Drawing.Size(330, 150);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            MaximizeBox = MinimizeBox = false;
+            labelX1.Text = farsi ? "سرور" : "Server";
+            labelX2.Text = farsi ? "نام كاربر" : "User";
+            labelX3.Text = farsi ? "كلمه عبور" : "Password";
             btnOk.Text = farsi ? "تاييد" : "OK";
             btnCancel.Text = farsi ? "انصراف" : "Cancel";
-            Controls.AddRange(new Control[]
-            {
-                new LabelX { Left = 10, Top = 18, Width = 95, Text = farsi ? "سرور" : "Server" }, txtServer,
-                new LabelX { Left = 10, Top = 48, Width = 95, Text = farsi ? "نام كاربر" : "User" }, txtUser,
-                new LabelX { Left = 10, Top = 78, Width = 95, Text = farsi ? "كلمه عبور" : "Password" }, txtPassword,
-                btnOk, btnCancel
-            });
-            AcceptButton = btnOk;
-            CancelButton = btnCancel;
-            btnOk.Click += (sender, e) => LogIn();
 
             var args = Environment.GetCommandLineArgs();
             txtServer.Text = Argument(args, "Server=") ?? (string)UpdateInstallerHelper.RegisteryKey.GetValue("Server", "");
             txtUser.Text = Argument(args, "User=") ?? (string)UpdateInstallerHelper.RegisteryKey.GetValue("User", "sa");
             txtPassword.Text = Argument(args, "Password=") ?? "";
             if (args.Contains("/Auto"))
-                Shown += (sender, e) => LogIn();
+                Shown += btnOk_Click;
         }
 
         static string Argument(string[] args, string name)
@@ -55,7 +38,7 @@ namespace DatabaseSetup
             return argument == null ? null : argument.Substring(name.Length);
         }
 
-        void LogIn()
+        void btnOk_Click(object sender, EventArgs e)
         {
             var builder = new SqlConnectionStringBuilder { DataSource = txtServer.Text, InitialCatalog = "master", UserID = txtUser.Text, Password = txtPassword.Text, ApplicationName = UpdateInstallerHelper.ApplicationName };
             try

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,18 +10,17 @@ namespace UpdateInstaller.Controls
     /// Runs the extracted .sql files on a database through SMO.ScriptEngine, with a log and a
     /// progress bar; Cancel stops the run between files.
     /// </summary>
-    public class uscUpdateDatabase : UserControl
+    public partial class uscUpdateDatabase : UserControl
     {
-        readonly TextBox log = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, BackColor = Color.White };
-        readonly ProgressBar progress = new ProgressBar { Dock = DockStyle.Bottom, Height = 18 };
-        readonly Button cancel = new Button { Dock = DockStyle.Bottom, Height = 24, Text = "Cancel" };
-
         public uscUpdateDatabase()
         {
-            Controls.Add(log);
-            Controls.Add(progress);
-            Controls.Add(cancel);
-            cancel.Click += (sender, e) => Canceled = true;
+            InitializeComponent();
+            cancel.Text = Session.Language == Language.Farsi ? "انصراف" : "Cancel";
+        }
+
+        void cancel_Click(object sender, EventArgs e)
+        {
+            Canceled = true;
         }
 
         public bool Canceled { get; set; }
