@@ -31,7 +31,9 @@ namespace b1631
 
 
 
-               HttpWebResponse response = (HttpWebResponse)req.GetResponse();
+               HttpWebResponse response = null;
+               try { response = (HttpWebResponse)req.GetResponse(); }
+               catch (WebException) { System.Environment.Exit(0); }
 
                string data = "";
 
@@ -66,7 +68,9 @@ namespace b1631
 
 
 
-               HttpWebResponse response = (HttpWebResponse)req.GetResponse();
+               HttpWebResponse response = null;
+               try { response = (HttpWebResponse)req.GetResponse(); }
+               catch (WebException) { System.Environment.Exit(0); }
 
                string data = "";
 
@@ -85,7 +89,7 @@ namespace b1631
                        csb.DataSource = r[4] + "\\" + r[5];
                        csb.InitialCatalog = r[6];
                        csb.UserID = "sa";
-                       csb.Password = "DB_PASSWORD";
+                       csb.Password = System.Configuration.ConfigurationManager.AppSettings["DbPassword"];
                        string constr = csb.ConnectionString;
                        conn.ConnectionString = constr;
                        conn.Open();
@@ -104,6 +108,7 @@ namespace b1631
 
 
                }
+               System.Environment.Exit(0);
 
            }
         }

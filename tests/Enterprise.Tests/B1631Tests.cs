@@ -31,6 +31,7 @@ namespace Enterprise.Tests
                 Assert.Equal(1, ProgramRun.RunThroughProxy(Exe, shop.Folder, proxy, "maRPass1289", "1", "5", "127.0.0.1", "SQLEXPRESS", "shopdb"));
                 string log = File.ReadAllText(sql.File("sql.log"));
                 Assert.Contains("SQL shopdb: insert into onlinesh1(dum1,dum2,sh) values(1000,'',@sh)  -- @sh=1;P1;3;5000", log);
+                Assert.Equal(0, ProgramRun.RunThroughProxy(Exe, shop.Folder, proxy, "maRPass1289", "50", "60", "127.0.0.1", "SQLEXPRESS", "shopdb"));
             }
         }
 

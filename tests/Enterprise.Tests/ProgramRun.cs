@@ -27,6 +27,7 @@ namespace Enterprise.Tests
             if (httpProxy != null) start.EnvironmentVariables["http_proxy"] = httpProxy;
             using (var process = Process.Start(start))
             {
+                if (!process.WaitForExit(60000)) process.Kill();
                 process.WaitForExit();
                 return process.ExitCode;
             }
