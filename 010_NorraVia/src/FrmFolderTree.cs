@@ -470,8 +470,9 @@ namespace NorraVia
 				//SET CONNECTION
 				fxnConnection();
 				
-				// Nodes without children are left alone when expanded.
-				if (e.Node.GetNodeCount(true) > 0) {
+				// Nodes without children, or already filled (the placeholder has no Tag), are left
+				// alone when expanded.
+				if (e.Node.GetNodeCount(true) > 0 && e.Node.FirstNode.Tag == null) {
 					string strPath;
 					TreeNode myNode = e.Node;
 					// Drops the first child, which is the placeholder on a first expand.

@@ -44,6 +44,7 @@ namespace NorraVia
 				string selectedName = null;
 				frm.FormClosing += (sender, e) => selectedName = frm.FileName;
 				dlgResult = frm.ShowDialog();
+				frm.Dispose();
 				fileName = selectedName == null ? string.Empty : selectedName.Trim();
 				// A bare drive such as "C:" becomes "C:\" so it is a rooted path.
 				if (fileName.EndsWith(":")) {

@@ -226,7 +226,7 @@ namespace NorraVia
 					} else {
 						// Pooling is off, so each Close ends the session. Connection timeout is in
 						// seconds, 600 by default.
-						sqlcFolders.ConnectionString = "POOLING=FALSE;" + "USER ID=" + strUsername + ";" + "PASSWORD=" + strPassword + ";" + "DATABASE=" + strDatabase + ";" + "SERVER=" + strServer + ";" + "CONNECTION TIMEOUT=" + lngTimeout;
+						sqlcFolders.ConnectionString = new SqlConnectionStringBuilder { Pooling = false, UserID = strUsername, Password = strPassword, InitialCatalog = strDatabase, DataSource = strServer, ConnectTimeout = (int)lngTimeout }.ConnectionString;
 					}
 				}
 			} catch (Exception) {

@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using NorraVia;
 using Xunit;
 
@@ -20,6 +22,25 @@ namespace Enterprise.Tests
                 Assert.False(entries["Old"]);
                 Assert.True(entries["co1.bak"]);
                 Assert.Equal(new[] { "Old" }, new TalmeTec(false) { Server = "127.0.0.1,14332", Username = "sa", Password = "x" }.GetSubFolders(@"C:\Backup").Keys);
+                Assert.Equal(new[] { "C", "D" }, new TalmeTec(true) { Server = "127.0.0.1,14332", Username = "sa", Password = "x;y=z" }.GetFixedDrives());
+            }
+        }
+
+        [Fact]
+        public void ADriveExpandedAgainListsItsFoldersOnce()
+        {
+            using (var sql = new StandIn("sqlserver", 14332, "disks", "sql.log"))
+            {
+                Directory.CreateDirectory(sql.File("disks/C/Backup"));
+                Directory.CreateDirectory(sql.File("disks/C/Data"));
+                using (var form = Dialogs.Shown(new FrmFolderTree(false) { Server = "127.0.0.1,14332", Username = "sa", Password = "x" }))
+                {
+                    var drive = Dialogs.Control<TreeView>(form, "tvFolders").Nodes[0];
+                    drive.Expand();
+                    drive.Collapse();
+                    drive.Expand();
+                    Assert.Equal(new[] { "Backup", "Data" }, drive.Nodes.Cast<TreeNode>().Select(node => node.Text).OrderBy(text => text));
+                }
             }
         }
 
