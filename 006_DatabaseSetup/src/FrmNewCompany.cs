@@ -18,10 +18,9 @@ namespace DatabaseSetup
             IsSecond = false ;
             databaseUpdater.IsCancelEnabled = false;
             List<SgDatabaseInfo> dbs = UpdateInstallerHelper.GetSgDatabases(false);
-            // Names are sorted descending as strings, so the first one whose suffix parses to a
-            // positive number is taken as the highest. With "Nornevel09" and "Nornevel10" the
-            // string order still puts 10 first, but "Nornevel9" would sort above "Nornevel10".
-            List<SgDatabaseInfo> dbs2 = dbs.Where(i => i.Name.StartsWith("Nornevel", StringComparison.OrdinalIgnoreCase)).OrderByDescending(i => i.Name).ToList();
+            // Names are sorted descending by the number after the prefix, so the first one whose
+            // suffix parses to a positive number is the highest: "Nornevel100" above "Nornevel99".
+            List<SgDatabaseInfo> dbs2 = dbs.Where(i => i.Name.StartsWith("Nornevel", StringComparison.OrdinalIgnoreCase)).OrderByDescending(i => { int number; int.TryParse(i.Name.Substring("Nornevel".Length), out number); return number; }).ToList();
             if (dbs2.Count == 0)
                 txtDBName.Text = "Nornevel01";
             else
@@ -33,7 +32,7 @@ namespace DatabaseSetup
                     // The prefix is stripped and the rest parsed. A name like "NornevelTest" fails
                     // to parse, leaves val at 0 and is skipped. If nothing parses, the text box
                     // keeps its designer value.
-                    int.TryParse(item.Name.Replace("Nornevel", ""), out val);
+                    int.TryParse(item.Name.Substring("Nornevel".Length), out val);
                     if (val > 0)
                     {
                         val++;
@@ -113,9 +112,9 @@ namespace DatabaseSetup
                 }
                 res = sqlBrowser.ShowDialog();
                 string directory = sqlBrowser.FileName;
-                // A drive root such as "C:\" is rejected. The dialog reopens until a non-root
-                // folder is picked or the user cancels.
-                valid = Directory.GetDirectoryRoot(directory) != directory;
+                // An empty path or a drive root such as "C:\" is rejected. The dialog reopens
+                // until a non-root folder is picked or the user cancels.
+                valid = directory.Length > 0 && Directory.GetDirectoryRoot(directory) != directory;
             } while (!valid && res != DialogResult.Cancel);
             if (res == DialogResult.OK)
             {

@@ -91,12 +91,14 @@ namespace DatabaseSetup
                             if (scriptEngine.ExceptionMessages.Count > 0)
                             {
                                 // When the first drop fails, clearDBUsers is run and the drop
-                                // retried once. The helper's message list still holds any earlier
-                                // errors, so index 0 may show an older message.
+                                // retried once. Both message lists are cleared first, so each
+                                // message shown is the one of its own step.
+                                helper.ExceptionMessages.Clear();
                                 helper.RunScript(string.Format("exec clearDBUsers '{0}'", QuoteLiteral(item.Name)));
                                 if (helper.ExceptionMessages.Count > 0)
                                     SgMessageBox.Show(helper.ExceptionMessages[0]);
 
+                                scriptEngine.ExceptionMessages.Clear();
                                 scriptEngine.RunScript(string.Format(" drop database {0}", QuoteName(item.Name)));
                                 if (scriptEngine.ExceptionMessages.Count > 0)
                                     SgMessageBox.Show(scriptEngine.ExceptionMessages[0]);

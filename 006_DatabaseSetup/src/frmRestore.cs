@@ -35,11 +35,11 @@ namespace DatabaseSetup
             if(rbNewDb.Checked == true)
             {
                 List<SgDatabaseInfo> sgDatabases = UpdateInstallerHelper.GetSgDatabases(true);
-                // Sorted by name as text, not by number, so "Nornevel9" ranks above "Nornevel10";
+                // Sorted by the number after the prefix, so "Nornevel10" ranks above "Nornevel9";
                 // the first name with a positive numeric suffix decides the next number.
                 List<SgDatabaseInfo> lastDatabases =
                     sgDatabases.Where(i => i.Name.StartsWith("Nornevel", StringComparison.OrdinalIgnoreCase)).
-                        OrderByDescending(i => i.Name).ToList();
+                        OrderByDescending(i => { int number; int.TryParse(i.Name.Substring("Nornevel".Length), out number); return number; }).ToList();
 
                 if(lastDatabases.Count == 0)
                 {
@@ -53,7 +53,7 @@ namespace DatabaseSetup
                     // Strips the prefix and parses the rest; a non-numeric suffix leaves i at 0,
                     // so that name is skipped and the next one down is tried. Example:
                     // "Nornevel07" gives 7, so the box becomes "Nornevel08".
-                    int.TryParse(sgDatabase.Name.Replace("Nornevel", ""), out i);
+                    int.TryParse(sgDatabase.Name.Substring("Nornevel".Length), out i);
                     if (i > 0)
                     {
                         i++;

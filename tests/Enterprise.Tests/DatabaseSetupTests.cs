@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Windows.Forms;
 using DatabaseSetup;
 using Xunit;
@@ -103,6 +104,20 @@ namespace Enterprise.Tests
                 Assert.True(File.Exists(Path.Combine(scripts, "02_procs.sql")));
             });
             Assert.Equal("Error finding database update file", Assert.Throws<Exception>(() => Helper.ExtractScripts()).Message);
+        }
+
+        [Fact]
+        public void CancellingTheFolderBrowserBeforeAnyChoiceLeavesTheNewCompanyPathAlone()
+        {
+            using (var sql = Server(14341))
+            {
+                var form = Dialogs.Shown(new FrmNewCompany());
+                string path = Dialogs.Control<TextBox>(form, "txtPath").Text;
+                Directory.Delete(sql.File("disks/C"), true);
+                using (new System.Threading.Timer(_ => Application.OpenForms.OfType<NorraVia.FrmFolderTree>().ToList().ForEach(browser => browser.BeginInvoke((Action)browser.Close)), null, 1000, 500))
+                    Dialogs.Answering("OK", Dialogs.Control<Button>(form, "btnChoosePath").PerformClick);
+                Assert.Equal(path, Dialogs.Control<TextBox>(form, "txtPath").Text);
+            }
         }
 
         [Fact]
