@@ -17,6 +17,8 @@ namespace ZALBENOR
         private int GlobalBuffLen = 0;
         private bool Synch_DataRcv_Flag = false;
         private bool Synch_Timeout_Flag = false;
+        // 1 once the reply or the timeout has taken the current request, so only one reports it.
+        private int Reported_Flag = 0;
         PCPOSEventArg SynchSendTransResult = new PCPOSEventArg();
 
         string Curr_TerminalNo;
@@ -292,6 +294,8 @@ namespace ZALBENOR
             // treated as complete until that trailing byte has arrived.
             if (GlobalBuffLen >= 2 && GlobalBuff[0] == PCPOSConsts.SERIALPOS_SNDRCV_HEADER && GlobalBuff[GlobalBuffLen - 2] == PCPOSConsts.SERIALPOS_SNDRCV_FOOTER)
             {
+                if (Interlocked.Exchange(ref Reported_Flag, 1) == 1)
+                    return;   // The timeout has already reported this request
 
                 #region    Do Received Data-Readuing Processing
 
@@ -407,14 +411,14 @@ namespace ZALBENOR
 
                     string currMacNo = data_buffer.Substring(start_pos, PCPOSConsts.PCPOS_MACNO_LEN);
                     // The amount is taken from the trailing MAC-width field, trimmed, and stripped
-                    // of leading zeros, so "000012500" becomes "12500".
+                    // of leading zeros, so "000012500" becomes "12500" and "000000000" becomes "0".
                     PCPOSEventArgs.Amount = currMacNo.Trim();
 
                     // A blank amount falls back to the amount of the request that was sent.
                     if (PCPOSEventArgs.Amount == "")
                         PCPOSEventArgs.Amount = Curr_Amount;
                     else
-                        PCPOSEventArgs.Amount = PCPOSEventArgs.Amount.TrimStart('0');
+                        PCPOSEventArgs.Amount = PCPOSEventArgs.Amount.TrimStart('0').PadLeft(1, '0');
 
 
                     // Create Event Arg for Synchorous Send Transaction Method
@@ -505,6 +509,8 @@ namespace ZALBENOR
         {
             // Disabled first so the timer does not fire a second time while this handler runs.
             aTimer.Enabled = false;
+            if (Interlocked.Exchange(ref Reported_Flag, 1) == 1)
+                return;   // A reply has already taken this request
 
             // --- Fill EventArg with Error code
             PCPOSEventArg PCPOSEventArgs = new PCPOSEventArg();
@@ -626,18 +632,18 @@ namespace ZALBENOR
             try
             {
                 
+                // A port left open by an earlier request is closed before the settings are
+                // applied, since its name can't change while it is open, and reopened with them.
+                if (comport.IsOpen == true)
+                {
+                    comport.Close();
+                }
+
                 comport.BaudRate = 9600;
                 comport.Parity = Parity.None;
                 comport.DataBits = 8;
                 comport.StopBits = StopBits.One;
                 comport.PortName = ComPortName;
-
-                // Settings are applied before the close and reopen, so a port left open by an
-                // earlier request is reopened with this name.
-                if (comport.IsOpen == true)
-                {
-                    comport.Close();
-                }
 
                 comport.Open();
                 my_ret = 0;
@@ -654,8 +660,9 @@ namespace ZALBENOR
         #region   Send Message To POS Device
         /// <summary>
         /// Checks field lengths, builds STX + three-digit length + data + ETX + LRC, and writes it.
-        /// Return codes: -3 to -8 are length checks in the order shown, -80 means the port is
-        /// closed, -10 means an exception, and 0 means sent.
+        /// Return codes: -3 to -8 are length checks in the order shown (the port opened for the
+        /// request is closed again), -80 means the port is closed, -10 means an exception, and 0
+        /// means sent.
         /// </summary>
         private int SendMsgtoPos(string TransCode, string TerminalNo, string MerchantNo, string BillNo, string Amount,
                                  string TransDate, string TransTime)
@@ -663,19 +670,19 @@ namespace ZALBENOR
             
 
             if (TerminalNo.Length > PCPOSConsts.PCPOS_TERMINAL_LEN)
-                return -3;
+                { comport.Close(); return -3; }
             // The merchant number, date and time must match their widths exactly. The terminal,
             // bill and amount only have a maximum because they are padded below.
             if (MerchantNo.Length != PCPOSConsts.PCPOS_MERCHANT_LEN)
-                return -4;
+                { comport.Close(); return -4; }
             if (BillNo.Length > PCPOSConsts.PCPOS_BILLNO_LEN)
-                return -5;
+                { comport.Close(); return -5; }
             if (Amount.Length > PCPOSConsts.PCPOS_AMOUNT_LEN)
-                return -6;
+                { comport.Close(); return -6; }
             if (TransDate.Length != PCPOSConsts.PCPOS_DATE_LEN)
-                return -7;
+                { comport.Close(); return -7; }
             if (TransTime.Length != PCPOSConsts.PCPOS_TIME_LEN)
-                return -8;
+                { comport.Close(); return -8; }
 
             try
             {
@@ -685,6 +692,7 @@ namespace ZALBENOR
                 // Resetting the fill length makes the next reply start at index 0, where the
                 // header check expects it.
                 GlobalBuffLen = 0;
+                Reported_Flag = 0;
 
                 for (int i = 0; i < (GlobalBuff.Length - 1); i++)
                 {

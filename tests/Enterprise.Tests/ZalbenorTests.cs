@@ -64,6 +64,19 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AFieldOfTheWrongLengthGivesItsCodeAndTheNextRequestStillRuns()
+        {
+            using (new TerminalLink("zalbenor"))
+            {
+                var pos = Watched();
+                var result = new Pos.PCPOSEventArg();
+                Assert.Equal(-4, pos.SendTransSynch("COM1", Terminal, "1234", "4711", "25000", "20261213", "101500", 10000, ref result));
+                Assert.Equal(0, pos.SendTransSynch("COM1", Terminal, Merchant, "4711", "25000", "20261213", "101500", 10000, ref result));
+                Assert.Equal("25000", result.Amount);
+            }
+        }
+
+        [Fact]
         public void ATerminalThatDoesNotAnswerGivesNinetyNineAfterTheTimeout()
         {
             using (new TerminalLink(null))
