@@ -76,6 +76,8 @@ namespace VPCPOS
 
 		private byte[] bufOut;
 
+		private volatile bool received;
+
 		private static int _TimeOut;
 
 
@@ -134,6 +136,9 @@ namespace VPCPOS
 		public void open()
 		{
 			int readTimeout = 0;
+			// The port and rate are read again, so settings stored after this object was made apply.
+			srPort.PortName = "COM" + Registry.GetValue(keyName, "PortNumber", 1).ToString();
+			srPort.BaudRate = Conversions.ToInteger(Registry.GetValue(keyName, "BuadRate", 115200).ToString());
 			srPort.WriteBufferSize = 4096;
 			srPort.ReadBufferSize = 2048;
 			if (_TimeOut > 0)
@@ -142,7 +147,7 @@ namespace VPCPOS
 			}
 			else
 			{
-				readTimeout = _TimeOut;
+				readTimeout = SerialPort.InfiniteTimeout;
 			}
 			srPort.ReadTimeout = readTimeout;
 			srPort.Open();
@@ -177,8 +182,9 @@ namespace VPCPOS
 				this.firstByte = checked((byte)srPort.ReadByte());
 			}
 			while (this.firstByte < 0);
+			this.received = false;
 			this.StartTimer(500);
-			while (srPort.BytesToRead != 0)
+			while (!this.received)
 			{
 			}
 			return this.bufOut;
@@ -195,6 +201,7 @@ namespace VPCPOS
 			System.Threading.Timer timer = (System.Threading.Timer)state;
 			timer.Dispose();
 			this.comreceive_sub();
+			this.received = true;
 		}
 	}
 }

@@ -307,7 +307,7 @@ namespace VPCPOS
 		private void incrStan()
 		{
 			string text = this.getStan();
-			text = checked(Convert.ToInt64(text) + 1L).ToString().PadLeft(6, '0');
+			text = checked(Convert.ToInt64(text) % 999999L + 1L).ToString().PadLeft(6, '0');
 			Registry.SetValue("HKEY_CURRENT_USER\\PCPOS_Settings", "stan", text);
 		}
 
@@ -614,8 +614,14 @@ namespace VPCPOS
 				return -1;
 			}
 			this.com.open();
-			this.com.send(this.bufOrg, this.bufferLen);
-			this.com.close();
+			try
+			{
+				this.com.send(this.bufOrg, this.bufferLen);
+			}
+			finally
+			{
+				this.com.close();
+			}
 			return 0;
 		}
 
@@ -639,6 +645,11 @@ namespace VPCPOS
 				this.com.close();
 				result = -5;
 				ProjectData.ClearProjectError();
+			}
+			catch (Exception)
+			{
+				this.com.close();
+				throw;
 			}
 			return result;
 		}

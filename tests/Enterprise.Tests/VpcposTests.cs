@@ -1,5 +1,6 @@
 using System.IO;
 using System.Text;
+using Microsoft.Win32;
 using VPCPOS;
 using Xunit;
 
@@ -41,6 +42,36 @@ namespace Enterprise.Tests
 
                 Assert.Equal(0, Exchange(message, Request(clsMessage.msgType.BalanceInquiry)));
                 Assert.Equal("000049975000", message.response.Amount);
+            }
+        }
+
+        [Fact]
+        public void TheTraceNumberWrapsToOneAfter999999AndTheNextSaleStillGoesThrough()
+        {
+            using (new TerminalLink("vpcpos"))
+            {
+                Registry.SetValue(@"HKEY_CURRENT_USER\PCPOS_Settings", "stan", "999999");
+                var message = new clsMessage();
+                Assert.Equal(0, Exchange(message, Request(clsMessage.msgType.Sale, "25000")));
+                Assert.Equal(0, Exchange(message, Request(clsMessage.msgType.Sale, "25000")));
+                Assert.Equal("00", message.response.AppResponseCode);
+            }
+        }
+
+        [Fact]
+        public void APortNumberAndATimeOutOfZeroSetAfterTheMessageWasMadeAreUsed()
+        {
+            using (new TerminalLink("vpcpos", "COM2"))
+            {
+                var message = new clsMessage { request = Request(clsMessage.msgType.Sale, "25000") };
+                var settings = new clsCommunication { PortNumber = 2, TimeOut = 0 };
+                try
+                {
+                    Assert.Equal(0, message.SendMessage());
+                    Assert.Equal(0, message.ReceiveMessage());
+                    Assert.Equal("00", message.response.AppResponseCode);
+                }
+                finally { settings.PortNumber = 1; }
             }
         }
 
@@ -95,7 +126,8 @@ namespace Enterprise.Tests
             string fields = "\0IR000500_Dar0200000021000001000000025000000001" + "6037991234567890   " + "1015002026121300000000000100000" + "1";
             string reply = Path.Combine(Path.GetTempPath(), "vpcpos-reply.bin");
             File.WriteAllBytes(reply, Encoding.ASCII.GetBytes(fields + "\0\0PSN000000001" + new string('\0', 8)));
-            using (TerminalLink.Answering("head -c 1 >/dev/null; sleep 1; cat " + reply + "; sleep 600"))
+            // The reply comes in two pieces, as a terminal may send it.
+            using (TerminalLink.Answering("head -c 1 >/dev/null; sleep 1; head -c 1 " + reply + "; sleep 0.2; tail -c +2 " + reply + "; sleep 600"))
             {
                 Assert.Equal(-2, Exchange(new clsMessage(), Request(clsMessage.msgType.Sale, "25000")));
             }
