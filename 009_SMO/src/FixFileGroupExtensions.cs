@@ -48,14 +48,22 @@ namespace SMO
                         script += " Index [" + Escape(index.Name) + "]";
 
                         script += string.Format(" On [{0}].[{1}](", Escape(obj.Schema), Escape(obj.Name));
+                        // Key columns keep their sort order, and included columns and the filter
+                        // are carried over, so the index is moved and not redefined.
                         foreach (IndexedColumn col in index.IndexedColumns)
-                            script += "[" + Escape(col.Name) + "],";
+                            if (!col.IsIncluded)
+                                script += "[" + Escape(col.Name) + "]" + (col.Descending ? " Desc" : "") + ",";
                         // Removes the trailing comma left after the last column.
-                        script = script.Remove(script.Length - 1);
+                        script = script.Remove(script.Length - 1) + ")";
+                        var included = index.IndexedColumns.Cast<IndexedColumn>().Where(col => col.IsIncluded).Select(col => "[" + Escape(col.Name) + "]").ToList();
+                        if (included.Count > 0)
+                            script += " Include (" + string.Join(",", included) + ")";
+                        if (index.HasFilter)
+                            script += " Where " + index.FilterDefinition;
                         if (index.IsClustered)
-                            script += ") With Drop_Existing On [" + Escape(fileGroup) + "]";
+                            script += " With (Drop_Existing = On) On [" + Escape(fileGroup) + "]";
                         else
-                            script += ") With Drop_Existing On [SGIndex_Data]";
+                            script += " With (Drop_Existing = On) On [SGIndex_Data]";
                     }
                 }
                 var etl = new ScriptEngine(obj.Parent);
@@ -66,9 +74,10 @@ namespace SMO
                 // messages were reported.
                 etl.ExceptionMessages.Cast<string>().ToList().ForEach(f => result += f + "\r\n");
 
-                // Complete runs even when messages were collected, so errors do not roll back the
-                // scope.
-                ts.Complete();
+                // Complete runs only when no messages were collected, so a script that fails
+                // partway is rolled back as a whole.
+                if (etl.ExceptionMessages.Count == 0)
+                    ts.Complete();
                 return result;
             }
         }

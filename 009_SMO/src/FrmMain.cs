@@ -284,6 +284,7 @@ namespace SMO
                         .Where(s => s.Name.Replace("[", "").Replace("]", "").Length <= 4)
                         .ToList();
                     waitForm.Maximum = schemas.Count;
+                    node.Nodes.Clear();
                     schemas.ForEach(s => AddSchema(s, node, waitForm));
                     items = db.Properties.Cast<Property>()
                        .Select(p => new { Key = p.Name, Value = p.Value, Type = p.Type })
@@ -313,12 +314,20 @@ namespace SMO
                 }
                 if (node.Is<TableViewBase>())
                 {
-                    // The node's children are rebuilt from the cached SMO object before the
-                    // refresh below runs.
-                    AddTableAndViewProperties(node, node.As<TableViewBase>());
                     var tb = node.As<TableViewBase>();
                     if (withRefresh)
+                    {
+                        // As for the database, the collections read below are refreshed with the
+                        // object itself.
                         tb.Refresh();
+                        tb.Columns.Refresh();
+                        tb.Triggers.Refresh();
+                        tb.Indexes.Refresh();
+                        if (tb is Table)
+                            ((Table)tb).ForeignKeys.Refresh();
+                    }
+                    // The node's children are rebuilt once the SMO object is refreshed.
+                    AddTableAndViewProperties(node, tb);
                     items = tb.Properties.Cast<Property>()
                     .Select(p => new { Key = p.Name, Value = p.Value, Type = p.Type })
                     .ToList();
@@ -429,9 +438,10 @@ namespace SMO
                         case TreeNodeType.Tables:
                         case TreeNodeType.Views:
                             // Refreshing a category re-fills its parent schema first, which
-                            // rebuilds the category nodes under that schema.
+                            // rebuilds the category nodes under that schema; the rows are then
+                            // read from the new category node.
                             if (withRefresh && node.Parent.Is<Schema>())
-                                ShowItemsInTree(node.Parent, withRefresh);
+                                node = RefillParent(node);
 
                             // Category rows come from the child nodes already in the tree, so a
                             // category that was never expanded shows an empty grid.
@@ -451,7 +461,7 @@ namespace SMO
                             break;
                         case TreeNodeType.ForeignKeys:
                             if (withRefresh && node.Parent.Is<Table>())
-                                ShowItemsInTree(node.Parent, withRefresh);
+                                node = RefillParent(node);
 
                             var fks = node.Nodes.Cast<TreeNode>()
 
@@ -468,7 +478,7 @@ namespace SMO
                             break;
                         case TreeNodeType.Indexes:
                             if (withRefresh && node.Parent.Is<Table>())
-                                ShowItemsInTree(node.Parent, withRefresh);
+                                node = RefillParent(node);
 
                             var idxs = node.Nodes.Cast<TreeNode>()
                                 .Where(n => n.Is<Microsoft.SqlServer.Management.Smo.Index>())
@@ -485,7 +495,7 @@ namespace SMO
                             break;
                         case TreeNodeType.Functions:
                             if (withRefresh && node.Parent.Is<Schema>())
-                                ShowItemsInTree(node.Parent, withRefresh);
+                                node = RefillParent(node);
                             var functions = node.Nodes.Cast<TreeNode>()
                                 .Where(n => n.Is<UserDefinedFunction>())
                                 .Select(n => n.As<UserDefinedFunction>()).ToList();
@@ -498,7 +508,7 @@ namespace SMO
                             break;
                         case TreeNodeType.StoredProcedures:
                             if (withRefresh && node.Parent.Is<Schema>())
-                                ShowItemsInTree(node.Parent, withRefresh);
+                                node = RefillParent(node);
 
                             var storedProcedures = node.Nodes.Cast<TreeNode>()
                                 .Where(n => n.Is<StoredProcedure>())
@@ -511,7 +521,7 @@ namespace SMO
                             break;
                         case TreeNodeType.Triggers:
                             if (withRefresh && node.Parent.Is<TableViewBase>())
-                                ShowItemsInTree(node.Parent, withRefresh);
+                                node = RefillParent(node);
                             var triggers = node.Nodes.Cast<TreeNode>()
                                 .Where(n => n.Is<Trigger>())
                                 .Select(n => n.As<Trigger>()).ToList();
@@ -537,6 +547,17 @@ namespace SMO
 
             }
 
+        }
+
+        /// <summary>
+        /// Re-fills a category's parent from the server. That replaces the category node, so the
+        /// new node of the same kind is returned.
+        /// </summary>
+        private TreeNode RefillParent(TreeNode category)
+        {
+            TreeNode parent = category.Parent;
+            ShowItemsInTree(parent, true);
+            return parent.Nodes.Cast<TreeNode>().First(n => n.Is<CustomTreeNode>() && n.As<CustomTreeNode>().NodeType == category.As<CustomTreeNode>().NodeType);
         }
 
         private void tvItems_AfterSelect(object sender, TreeViewEventArgs e)
@@ -578,7 +599,10 @@ namespace SMO
                     foreach (TreeNode child in node.Nodes)
                     {
                         if (child.Is<Schema>())
-                            child.As<Schema>().GenerateScript(OutPutPath);
+                        {
+                            try { child.As<Schema>().GenerateScript(OutPutPath); }
+                            catch (Exception ex) { tbError.Text += ex.Message + "\r\n"; }
+                        }
                         pb.Value++;
                     }
                     pb.Value = 0;
@@ -768,22 +792,22 @@ namespace SMO
         }
 
         /// <summary>
-        /// Stored as a value under HKEY_CURRENT_USER. The getter returns null while no value has
-        /// been written yet.
+        /// Stored as a value under HKEY_CURRENT_USER\Software\SMO. The getter returns null while no
+        /// value has been written yet.
         /// </summary>
         public string LastPath
         {
             get
             {
                 RegistryKey CompanyKey = Registry.CurrentUser;
-                RegistryKey BaseKey = CompanyKey.OpenSubKey(@"Software\SMO");
-                return (string)CompanyKey.GetValue("LastPath");
+                RegistryKey BaseKey = CompanyKey.CreateSubKey(@"Software\SMO");
+                return (string)BaseKey.GetValue("LastPath");
             }
             set
             {
                 RegistryKey CompanyKey = Registry.CurrentUser;
-                RegistryKey BaseKey = CompanyKey.OpenSubKey(@"Software\SMO");
-                CompanyKey.SetValue("LastPath", value);
+                RegistryKey BaseKey = CompanyKey.CreateSubKey(@"Software\SMO");
+                BaseKey.SetValue("LastPath", value);
             }
 
         }
@@ -795,14 +819,14 @@ namespace SMO
             get
             {
                 RegistryKey CompanyKey = Registry.CurrentUser;
-                RegistryKey BaseKey = CompanyKey.OpenSubKey(@"Software\SMO");
-                return (string)CompanyKey.GetValue("LastServer");
+                RegistryKey BaseKey = CompanyKey.CreateSubKey(@"Software\SMO");
+                return (string)BaseKey.GetValue("LastServer");
             }
             set
             {
                 RegistryKey CompanyKey = Registry.CurrentUser;
-                RegistryKey BaseKey = CompanyKey.OpenSubKey(@"Software\SMO");
-                CompanyKey.SetValue("LastServer", value);
+                RegistryKey BaseKey = CompanyKey.CreateSubKey(@"Software\SMO");
+                BaseKey.SetValue("LastServer", value);
             }
 
         }
@@ -811,14 +835,14 @@ namespace SMO
             get
             {
                 RegistryKey CompanyKey = Registry.CurrentUser;
-                RegistryKey BaseKey = CompanyKey.OpenSubKey(@"Software\SMO");
-                return (string)CompanyKey.GetValue("LastUser");
+                RegistryKey BaseKey = CompanyKey.CreateSubKey(@"Software\SMO");
+                return (string)BaseKey.GetValue("LastUser");
             }
             set
             {
                 RegistryKey CompanyKey = Registry.CurrentUser;
-                RegistryKey BaseKey = CompanyKey.OpenSubKey(@"Software\SMO");
-                CompanyKey.SetValue("LastUser", value);
+                RegistryKey BaseKey = CompanyKey.CreateSubKey(@"Software\SMO");
+                BaseKey.SetValue("LastUser", value);
             }
         }
 
@@ -1496,7 +1520,7 @@ namespace SMO
             // 
             // odlgFiles
             // 
-            this.odlgFiles.Filter = "Script Files (*.sql)|*.sql|All files (*.*)|*.*\"";
+            this.odlgFiles.Filter = "Script Files (*.sql)|*.sql|All files (*.*)|*.*";
             this.odlgFiles.Multiselect = true;
             this.odlgFiles.RestoreDirectory = true;
             this.odlgFiles.Title = "Openning Scripts to Run";

@@ -69,7 +69,8 @@ namespace SMO
         public static void CorrectIndexNames(this Table tbl)
         {
             // The list is taken before the loop because indexes are dropped and recreated inside
-            // it. The same list is also used for the name-clash check below.
+            // it. The name-clash check below reads the table's own collection, which holds the
+            // indexes recreated so far.
             List<Index> list = tbl.Indexes.Cast<Index>().ToList<Index>();
             using (System.Transactions.TransactionScope scope = new System.Transactions.TransactionScope())
             {
@@ -108,7 +109,7 @@ namespace SMO
                             // If any index on the table already has the target name (compared
                             // case-insensitively), this index is dropped instead of being renamed.
                             // Two indexes with the same name cannot coexist.
-                            if (list.Where<Index>(i => string.Compare(i.Name, correctName, true) == 0).Count<Index>() > 0)
+                            if (tbl.Indexes.Cast<Index>().Where<Index>(i => string.Compare(i.Name, correctName, true) == 0).Count<Index>() > 0)
                             {
                                 index.Drop();
                                 continue;
@@ -116,7 +117,7 @@ namespace SMO
                             index2.Name = correctName;
                             foreach (IndexedColumn column3 in index.IndexedColumns)
                             {
-                                index2.IndexedColumns.Add(new IndexedColumn(index2, column3.Name, column3.Descending));
+                                index2.IndexedColumns.Add(new IndexedColumn(index2, column3.Name, column3.Descending) { IsIncluded = column3.IsIncluded });
                             }
                             index2.IndexKeyType = index.IndexKeyType;
                             index2.IsClustered = index.IsClustered;

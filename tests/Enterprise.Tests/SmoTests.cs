@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Sdk.Sfc;
 using Microsoft.SqlServer.Management.Smo;
@@ -73,6 +75,29 @@ namespace Enterprise.Tests
             Assert.Equal(Color.Red, order.AsTreeNode().ForeColor);
             order.FileGroup = "SGBase_Data";
             Assert.Equal(Color.Empty, order.AsTreeNode().ForeColor);
+        }
+
+        [Fact]
+        public void RefreshShowsEachSchemaOnceAndATableAddedSinceInTheTablesGrid()
+        {
+            var database = Order().Parent;
+            database.Schemas.Add(new Schema(database, "dbo"));
+            database.Tables.Add(new Table(database, "Customer", "dbo") { FileGroup = "SGBase_Data" });
+            var form = Dialogs.Shown(new FrmMain());
+            var tree = Dialogs.Control<TreeView>(form, "tvItems");
+            var refresh = Dialogs.Control<ToolStripMenuItem>(form, "mnuRefresh");
+            tree.Nodes.Add(database.AsTreeNode());
+            tree.SelectedNode = tree.Nodes[0];
+            refresh.PerformClick();
+            refresh.PerformClick();
+            Assert.Single(tree.Nodes[0].Nodes);
+
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            refresh.PerformClick();
+            database.Tables.Add(new Table(database, "Store", "dbo") { FileGroup = "SGBase_Data" });
+            tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+            refresh.PerformClick();
+            Assert.Equal(2, ((Array)Dialogs.Control<Janus.Windows.GridEX.GridEX>(form, "grd").DataSource).Length);
         }
 
         [Fact]
