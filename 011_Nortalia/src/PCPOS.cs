@@ -40,7 +40,7 @@ namespace Nortalia
         SettingsError
     }
     [ComVisible(true)]
-    public class PCPOS
+    public class PCPOS : IDisposable
     {
         private COMPort port;
         private int timeout;
@@ -116,6 +116,12 @@ namespace Nortalia
             }
         }
 
+        /// <summary>Closes the port, so that another instance can open it.</summary>
+        public void Dispose()
+        {
+            serialPort.Close();
+        }
+
         [ComVisible(true)]
         public CommandResult SendPurchaseCommand(long amount, out TransactionResult transResult)
         {
@@ -184,6 +190,7 @@ namespace Nortalia
                 }
                 catch
                 {
+                    SendSuccessORError(serialPort, false);
                     return CommandResult.UnknownError;
                 }
 
@@ -340,6 +347,7 @@ namespace Nortalia
                 }
                 catch
                 {
+                    SendSuccessORError(serialPort, false);
                     return CommandResult.UnknownError;
                 }
 
@@ -518,6 +526,12 @@ namespace Nortalia
         }
         private bool ParseResponse(byte[] responseData)
         {
+            // The values of an earlier reply are cleared, so a field missing from this one is
+            // left empty and a missing response code stays "-1".
+            msgNum = "";
+            refNum = "";
+            dateTime = "";
+            errCode = "-1";
             int index = 4;
             // Layout after the length is a four digit field count, then per field a four digit id,
             // a four digit length and the value.
@@ -542,8 +556,7 @@ namespace Nortalia
                 string value = System.Text.Encoding.ASCII.GetString(responseData, index, length);
                 index += length;
 
-                // Values are stored in instance fields and are not reset between calls, so a field
-                // missing from this reply keeps its value from an earlier one.
+                // Values are stored in instance fields, cleared at the start of each reply.
                 switch (Id)
                 {
                     case 2:
