@@ -467,7 +467,7 @@ namespace WindowsFormsApplication1 {
 			this.groupBox1.Location = new System.Drawing.Point(318, 12);
 			this.groupBox1.Name = "groupBox1";
 			this.groupBox1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-			this.groupBox1.Size = new System.Drawing.Size(154, 0);
+			this.groupBox1.Size = new System.Drawing.Size(780, 410);
 			this.groupBox1.TabIndex = 28;
 			this.groupBox1.TabStop = false;
 			this.groupBox1.Text = "عملیات";
@@ -1734,7 +1734,7 @@ namespace WindowsFormsApplication1 {
 			this.groupBox2.Location = new System.Drawing.Point(3, 12);
 			this.groupBox2.Name = "groupBox2";
 			this.groupBox2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-			this.groupBox2.Size = new System.Drawing.Size(0, 0);
+			this.groupBox2.Size = new System.Drawing.Size(309, 410);
 			this.groupBox2.TabIndex = 29;
 			this.groupBox2.TabStop = false;
 			this.groupBox2.Text = "جستجو";
@@ -1888,7 +1888,7 @@ namespace WindowsFormsApplication1 {
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(484, 0);
+			this.ClientSize = new System.Drawing.Size(1110, 434);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
 			this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));

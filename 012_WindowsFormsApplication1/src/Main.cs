@@ -317,14 +317,15 @@ namespace WindowsFormsApplication1
                 if (!radRadioButtonSync.IsChecked)
                     PcPos.OnPcPosResult -= PcPosSaleResult;
                 // The exit code is built from the card number shown. A number longer than 8
-                // characters keeps its first four characters and the four starting at index 12, so
-                // "6037991234567890" becomes "60377890" and the process exits with 60377890. A
+                // characters keeps its first four characters and the four starting at index 12 (or
+                // its last four, when shorter than 16), so "6037991234567890" becomes "60377890"
+                // and the process exits with 60377890. A
                 // number of up to 8 characters is used as it is, and an empty one becomes "0".
                 // Eight digits always fit in an int.
                 string ss = CardNo.Text;
                 if (ss.Length > 8)
                 {
-                    ss = ss.Substring(0, 4) + ss.Substring(12, 4);
+                    ss = ss.Substring(0, 4) + ss.Substring(Math.Min(12, ss.Length - 4), 4);
                 }
                 if (ss.Length < 1)
                 {
@@ -447,8 +448,8 @@ namespace WindowsFormsApplication1
                 if (cmbConncectionType.SelectedItem.ToString().Contains("Lan"))
                 {
                     // SelectedNode must be a device node from the search tree. A child node has no
-                    // children, so Nodes[2] would throw on it.
-                    if (Node != null)
+                    // children of its own, so it is refused like no selection.
+                    if (Node != null && Node.Nodes.Count > 3)
                     {
                         PcPos.PcPosIp = Node.Nodes[2].Text;
                         PcPos.PcPosPort = Convert.ToInt32(Node.Nodes[3].Text);
@@ -562,7 +563,7 @@ namespace WindowsFormsApplication1
 
                 if (cmbConncectionType.SelectedItem.ToString().Contains("Lan"))
                 {
-                    if (Node != null)
+                    if (Node != null && Node.Nodes.Count > 3)
                     {
                         PcPos.PcPosIp = Node.Nodes[2].Text;
                         PcPos.PcPosPort = Convert.ToInt32(Node.Nodes[3].Text);
@@ -588,6 +589,7 @@ namespace WindowsFormsApplication1
                         {
                             btnInquiredSalePayBill.Text = "لغو پرداخت قبض";
                             PcPosPayBillResult(null, PcPos.SyncPcPosInquiriedSaleIdentifiedTransaction());
+                            btnInquiredSalePayBill.Text = "پرداخت قبض";
                         }
                         #endregion
                     }
@@ -620,6 +622,7 @@ namespace WindowsFormsApplication1
                         {
                             btnInquiredSalePayBill.Text = "لغو پرداخت قبض";
                             PcPosPayBillResult(null, PcPos.SyncPcPosInquiriedSaleIdentifiedTransaction());
+                            btnInquiredSalePayBill.Text = "پرداخت قبض";
                         }
                         #endregion
                     }
@@ -641,6 +644,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void PcPos_OnPcPosInquiredSaleResult(object sender, PosResult e)
         {
+            PcPos.OnPcPosResult -= PcPos_OnPcPosInquiredSaleResult;
             MethodInvoker method = null;
             if (this.InvokeRequired)
             {
@@ -695,7 +699,7 @@ namespace WindowsFormsApplication1
 
                 if (cmbConncectionType.SelectedItem.ToString().Contains("Lan"))
                 {
-                    if (Node != null)
+                    if (Node != null && Node.Nodes.Count > 3)
                     {
                         PcPos.PcPosIp = Node.Nodes[2].Text;
                         PcPos.PcPosPort = Convert.ToInt32(Node.Nodes[3].Text);
@@ -723,6 +727,7 @@ namespace WindowsFormsApplication1
                         {
                             btnPayBillInquiredSaleOrganization.Text = "لغو پرداخت قبض";
                             PcPosPayBillResult(null, PcPos.SyncPcPosSaleOrganizationTransaction());
+                            btnPayBillInquiredSaleOrganization.Text = "پرداخت قبض";
                         }
                         #endregion
                     }
@@ -755,6 +760,7 @@ namespace WindowsFormsApplication1
                         {
                             btnPayBillInquiredSaleOrganization.Text = "لغو پرداخت قبض";
                             PcPosPayBillResult(null, PcPos.SyncPcPosSaleOrganizationTransaction());
+                            btnPayBillInquiredSaleOrganization.Text = "پرداخت قبض";
                         }
                         #endregion
                     }
@@ -776,6 +782,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void PcPos_OnPcPosResult_IdentifiedSaleOrganization(object sender, PosResult e)
         {
+            PcPos.OnPcPosResult -= PcPos_OnPcPosResult_IdentifiedSaleOrganization;
             MethodInvoker method = null;
             if (this.InvokeRequired)
             {
