@@ -53,9 +53,9 @@ namespace samanpos
         {
             InitializeComponent();
 
-            // The first argument must contain the fixed token, or the program exits with -1 before
-            // touching the port.
-            if (!((string[])Environment.GetCommandLineArgs())[1].Contains("maRPass1288")) Environment.Exit(-1);
+            // The first argument must be there and contain the fixed token, or the program exits
+            // with -1 before touching the port.
+            if (Environment.GetCommandLineArgs().Length < 2 || !((string[])Environment.GetCommandLineArgs())[1].Contains("maRPass1288")) Environment.Exit(-1);
 
             //چک کردن مبلغ تراکنش
             double TransFee = 0;
@@ -108,7 +108,7 @@ namespace samanpos
                 if (Customer.Length > 0)
                 {
                     Item1 = "<Item1>مشتری</Item1>" + Environment.NewLine +
-                         "<Value1>سامان</Value1>" + Environment.NewLine +
+                         "<Value1>" + Customer + "</Value1>" + Environment.NewLine +
                          "<Printed1>1</Printed1>" + Environment.NewLine;
                     SendDataToPort += Item1;
                 }
