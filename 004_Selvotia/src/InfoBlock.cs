@@ -17,15 +17,16 @@ namespace Selvotia
         public InfoBlock(List<byte> rawBytes)
         {
             Tag = GetTag(rawBytes.GetRange(0, 2).ToArray());
+            // Extra data has two length bytes, high byte first; every other tag has one.
             if (Tag == EnumTags.CRP_TAG_EXTRA_DATA)
             {
-                Length = Convert.ToInt32(rawBytes.GetRange(2, 2));
-                Value = Convert.ToString(rawBytes.GetRange(4, rawBytes.Count - 4));
+                Length = rawBytes[2] << 8 | rawBytes[3];
+                Value = new string(rawBytes.GetRange(4, rawBytes.Count - 4).Select(b => (char)b).ToArray());
             }
             else
             {
-                Length = Convert.ToInt32(rawBytes.GetRange(2, 1));
-                Value = Convert.ToString(rawBytes.GetRange(3, rawBytes.Count - 3));
+                Length = rawBytes[2];
+                Value = new string(rawBytes.GetRange(3, rawBytes.Count - 3).Select(b => (char)b).ToArray());
             }
         }
 

@@ -88,6 +88,9 @@ namespace Selvotia
         SendingResult Send(RequestPaymentInfo requestPaymentInfo)
         {
             var bytes = requestPaymentInfo.GetBytes();
+            // Clearing the buffer before the request goes out makes the reply to it start from
+            // nothing, however soon it comes.
+            _reciveBuffer = null;
             try
             {
                 // The port opens on first send and stays open for later payments.
@@ -101,8 +104,6 @@ namespace Selvotia
             {
                 return SendingResult.ConnectionError;
             }
-            // Clearing the buffer makes the reply to this request start from nothing.
-            _reciveBuffer = null;
             return SendingResult.Successful;
         }
         /// <summary>
