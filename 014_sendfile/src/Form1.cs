@@ -18,7 +18,7 @@ namespace sendfile
             }
 
             int maxsize = 0;
-            int.TryParse(arg[7], out maxsize);
+            int.TryParse(arg.Length > 7 ? arg[7] : "", out maxsize);
             // A missing or unparsable limit leaves 0, which is raised to 20.
             if (maxsize < 20)
                 maxsize =20;

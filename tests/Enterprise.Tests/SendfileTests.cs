@@ -18,6 +18,8 @@ namespace Enterprise.Tests
                 File.WriteAllBytes(service.File("pic.jpg"), picture);
                 Assert.Equal(0, ProgramRun.Run(Exe, service.Folder, "PLACEHOLDER_PASSPHRASE", "shop1", "cust2", "item3", "pic.jpg", "p4.jpg", "20"));
                 Assert.Equal(picture, File.ReadAllBytes(service.File("received/shop1/cust2/item3/p4.jpg")));
+                Assert.Equal(0, ProgramRun.Run(Exe, service.Folder, "PLACEHOLDER_PASSPHRASE", "shop1", "cust2", "item3", "pic.jpg", "p5.jpg"));
+                Assert.Equal(picture, File.ReadAllBytes(service.File("received/shop1/cust2/item3/p5.jpg")));
             }
         }
 
