@@ -66,6 +66,8 @@ namespace RENNOTIA.ExportDBDataToFile.Common
                     MessageBox.Show(string.Format("Database Name:{0}\r\n{1}", db.Name, ex.Message));
                 }
             }
+            // The connection opened for the list is closed once the list is read.
+            svrConnection.Disconnect();
             return dbs;
         }
 
