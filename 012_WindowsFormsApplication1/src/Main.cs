@@ -319,9 +319,8 @@ namespace WindowsFormsApplication1
                 // The exit code is built from the card number shown. A number longer than 8
                 // characters keeps its first four characters and the four starting at index 12 (or
                 // its last four, when shorter than 16), so "6037991234567890" becomes "60377890"
-                // and the process exits with 60377890. A
-                // number of up to 8 characters is used as it is, and an empty one becomes "0".
-                // Eight digits always fit in an int.
+                // and the process exits with 60377890. A number of up to 8 characters is used as
+                // it is, and an empty one becomes "0". Eight digits always fit in an int.
                 string ss = CardNo.Text;
                 if (ss.Length > 8)
                 {
