@@ -90,8 +90,7 @@ namespace b1631
                        csb.InitialCatalog = r[6];
                        csb.UserID = "sa";
                        csb.Password = System.Configuration.ConfigurationManager.AppSettings["DbPassword"];
-                       string constr = csb.ConnectionString;
-                       conn.ConnectionString = constr;
+                       conn.ConnectionString = csb.ConnectionString;
                        conn.Open();
 
 
