@@ -5,7 +5,7 @@ namespace Enterprise.Tests
 {
     public class B1631Tests
     {
-        static readonly string Exe = ProgramRun.Exe("001_b1631", "b1631");
+        static readonly string Exe = ProgramRun.Exe("b1631", "b1631");
 
         [Fact]
         public void OrderCheckExitsOneOnlyWhenTheShopAnswersTrue()
