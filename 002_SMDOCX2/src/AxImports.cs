@@ -38,7 +38,7 @@ namespace SMDOCX2
     /// </summary>
     [ComImport]
     [Guid("BF1251CE-DD23-48A4-90A8-8B380BFCEDB1")]
-    [TypeLibType((short)4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _CalbevanScaleOCX3
     {
         [DispId(1610809352)]

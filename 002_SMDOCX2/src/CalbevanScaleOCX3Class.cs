@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 [GuidAttribute("D05CA9A0-9A1A-497E-9726-11C20CC110B1")]
 [ComSourceInterfacesAttribute("SMDOCX2.__CalbevanScaleOCX3\0\0")]
 [ClassInterfaceAttribute(ClassInterfaceType.None)]
-[TypeLibTypeAttribute(((short)(32)))]
+[TypeLibTypeAttribute(TypeLibTypeFlags.FControl)]
 public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleOCX3, __CalbevanScaleOCX3_Event
 {
     /// <summary>
@@ -24,7 +24,7 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     public virtual extern event __CalbevanScaleOCX3_ReceiveSalePacketEventHandler ReceiveSalePacket;
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809352)))]
+    [DispIdAttribute(1610809352)]
     public virtual extern void OpenConnection([InAttribute()] short NewPort);
     
     /// <summary>
@@ -32,23 +32,23 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// frees.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809355)))]
+    [DispIdAttribute(1610809355)]
     [return: MarshalAs(UnmanagedType.BStr)]
     public virtual extern string ReadIP([InAttribute()] short Index);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809356)))]
+    [DispIdAttribute(1610809356)]
     public virtual extern bool ReadOffScale();
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809366)))]
+    [DispIdAttribute(1610809366)]
     public virtual extern void CloseConnection();
     
     /// <summary>
     /// The getter and setter share one DispId because together they form the CommPort COM property.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1745027075)))]
+    [DispIdAttribute(1745027075)]
     [SpecialName()]
     public virtual extern ComEnum get_CommPort();
     
@@ -57,9 +57,9 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// variable, not a literal.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1745027075)))]
+    [DispIdAttribute(1745027075)]
     [SpecialName()]
-    public virtual extern void set_CommPort([InAttribute(), OutAttribute()] ref ComEnum p);
+    public virtual extern void set_CommPort([InAttribute(), OutAttribute()] ref ComEnum Value);
     
     /// <summary>
     /// Most scale calls return only a bool for success and take the target scale as IPStr. The data
@@ -67,11 +67,11 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// value.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809369)))]
+    [DispIdAttribute(1610809369)]
     public virtual extern bool ReadScaleInfo([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809370)))]
+    [DispIdAttribute(1610809370)]
     public virtual extern bool WriteScaleInfo(
         [InAttribute()] byte ModelID, 
         [InAttribute()] byte VerionID, 
@@ -83,21 +83,21 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// its own DispId.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809371)))]
+    [DispIdAttribute(1610809371)]
     public virtual extern bool EraseE2prom([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809372)))]
+    [DispIdAttribute(1610809372)]
     public virtual extern bool DefaultEErom([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809373)))]
+    [DispIdAttribute(1610809373)]
     public virtual extern bool WriteLockTimerPass(
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string SerialNo, 
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809374)))]
+    [DispIdAttribute(1610809374)]
     public virtual extern bool ReadLockTimerPass([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     /// <summary>
@@ -105,36 +105,36 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// it is an input.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809375)))]
+    [DispIdAttribute(1610809375)]
     public virtual extern bool WriteLockTimer(
         [InAttribute(), OutAttribute()] ref float LockTimerValue, 
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809376)))]
+    [DispIdAttribute(1610809376)]
     public virtual extern bool ReadLockTimer([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809377)))]
+    [DispIdAttribute(1610809377)]
     public virtual extern bool WriteDescription(
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string ShopName, 
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string Endmessage, 
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809378)))]
+    [DispIdAttribute(1610809378)]
     public virtual extern bool ReadDescription([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809379)))]
+    [DispIdAttribute(1610809379)]
     public virtual extern bool ManagerLockOn([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809380)))]
+    [DispIdAttribute(1610809380)]
     public virtual extern bool ManagerLockOff([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809381)))]
+    [DispIdAttribute(1610809381)]
     public virtual extern bool SetLockFlag(
         [InAttribute()] byte BitLock, 
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
@@ -144,7 +144,7 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// fit in a byte.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809382)))]
+    [DispIdAttribute(1610809382)]
     public virtual extern bool WriteClockDate(
         [InAttribute()] byte CurrentMin, 
         [InAttribute()] byte CurrentHour, 
@@ -154,7 +154,7 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809383)))]
+    [DispIdAttribute(1610809383)]
     public virtual extern bool ReadClockDate([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     /// <summary>
@@ -162,7 +162,7 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// boxed .NET value into a VARIANT.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809384)))]
+    [DispIdAttribute(1610809384)]
     public virtual extern bool WriteAccessCode(
         [InAttribute()] byte IDAcc, 
         [InAttribute()] byte BoudRate, 
@@ -173,28 +173,28 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809385)))]
+    [DispIdAttribute(1610809385)]
     public virtual extern bool WriteFactorNumber(
         [InAttribute()] float FactorNumber, 
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809386)))]
+    [DispIdAttribute(1610809386)]
     public virtual extern bool ReadFactorNumber([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809387)))]
+    [DispIdAttribute(1610809387)]
     public virtual extern bool ReadManagerLock([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809388)))]
+    [DispIdAttribute(1610809388)]
     public virtual extern bool WritePavilionNumber(
         [InAttribute()] byte IDNo, 
         [InAttribute()] byte PavilionNo, 
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809389)))]
+    [DispIdAttribute(1610809389)]
     public virtual extern bool ReadWeight([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     /// <summary>
@@ -202,7 +202,7 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// fewer significant digits.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809390)))]
+    [DispIdAttribute(1610809390)]
     public virtual extern bool WriteDirectMemory(
         [InAttribute()] short MemoryNo, 
         [InAttribute()] short MemoryType, 
@@ -214,23 +214,23 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809391)))]
+    [DispIdAttribute(1610809391)]
     public virtual extern bool ReadDirectMemory(
         [InAttribute()] short MemoryNo, 
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809392)))]
+    [DispIdAttribute(1610809392)]
     public virtual extern bool ReadSaleMemory(
         [InAttribute()] bool BeforSale, 
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809393)))]
+    [DispIdAttribute(1610809393)]
     public virtual extern bool ReadDisplay([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809394)))]
+    [DispIdAttribute(1610809394)]
     public virtual extern bool ReadVersion([MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr);
     
     /// <summary>
@@ -238,11 +238,11 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// the same type.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809399)))]
+    [DispIdAttribute(1610809399)]
     public virtual extern double ISExistNewSalePacket();
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809400)))]
+    [DispIdAttribute(1610809400)]
     [return: MarshalAs(UnmanagedType.BStr)]
     public virtual extern string ReadSalePacket([InAttribute()] double Index);
     
@@ -251,15 +251,15 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// again.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809401)))]
+    [DispIdAttribute(1610809401)]
     public virtual extern void ChangeToReadState([InAttribute()] double Index);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809402)))]
+    [DispIdAttribute(1610809402)]
     public virtual extern short Convert([MarshalAs(UnmanagedType.BStr), InAttribute()] string msg);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809403)))]
+    [DispIdAttribute(1610809403)]
     public virtual extern short SaleConvert([MarshalAs(UnmanagedType.BStr), InAttribute()] string msg);
     
     /// <summary>
@@ -267,11 +267,11 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// them directly skips the control's own timing.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809405)))]
+    [DispIdAttribute(1610809405)]
     public virtual extern void BufferProcessing([MarshalAs(UnmanagedType.BStr), InAttribute()] string InputStr);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809406)))]
+    [DispIdAttribute(1610809406)]
     public virtual extern void ManageEVRecieve();
     
     /// <summary>
@@ -279,12 +279,12 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// reply number Nom.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809408)))]
+    [DispIdAttribute(1610809408)]
     [return: MarshalAs(UnmanagedType.Struct)]
     public virtual extern object Answer([InAttribute()] byte Nom);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809409)))]
+    [DispIdAttribute(1610809409)]
     [return: MarshalAs(UnmanagedType.Struct)]
     public virtual extern object SaleAnswer([InAttribute()] byte Nom);
     
@@ -293,11 +293,11 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// ID.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809410)))]
+    [DispIdAttribute(1610809410)]
     public virtual extern bool ReadCalibInfo([InAttribute()] byte DeviceID);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809411)))]
+    [DispIdAttribute(1610809411)]
     public virtual extern bool SetScaleID(
         [InAttribute()] byte DeviceID, 
         [InAttribute()] byte NewID);
@@ -307,13 +307,13 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// different COM methods.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809412)))]
+    [DispIdAttribute(1610809412)]
     public virtual extern bool ActivateScale(
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr, 
         [InAttribute()] bool BeforSale);
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809413)))]
+    [DispIdAttribute(1610809413)]
     public virtual extern bool ActivateScale2(
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr, 
         [InAttribute()] bool BeforSale);
@@ -323,15 +323,15 @@ public partial class CalbevanScaleOCX3Class : _CalbevanScaleOCX3, CalbevanScaleO
     /// take no arguments and return nothing.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809414)))]
+    [DispIdAttribute(1610809414)]
     public virtual extern void ActiveTimer();
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809415)))]
+    [DispIdAttribute(1610809415)]
     public virtual extern void DeActiveTimer();
     
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [DispIdAttribute(((int)(1610809416)))]
+    [DispIdAttribute(1610809416)]
     public virtual extern bool SendKeyToScale(
         [MarshalAs(UnmanagedType.BStr), InAttribute()] string IPStr, 
         [InAttribute()] byte KeyCode);

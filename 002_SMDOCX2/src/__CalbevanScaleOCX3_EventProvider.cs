@@ -19,12 +19,10 @@ internal sealed partial class __CalbevanScaleOCX3_EventProvider : global::System
     /// </summary>
     private void Init()
     {
-        IConnectionPoint tmp = null;
-        global::System.Guid g = new global::System.Guid(new byte[] { 172, 156, 155, 46, 250, 125, 161, 67, 182, 34, 48, 128, 115, 137, 66, 130 });
-        // If the container has no connection point for this interface ID, tmp stays null and the
-        // Advise call that follows fails.
-        this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-        this.m_ConnectionPoint = (IConnectionPoint)tmp;
+        global::System.Guid g = typeof(__CalbevanScaleOCX3).GUID;
+        // If the container has no connection point for this interface ID, the connection point
+        // stays null and the Advise call that follows fails.
+        this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
         this.m_aEventSinkHelpers = new ArrayList();
     }
     

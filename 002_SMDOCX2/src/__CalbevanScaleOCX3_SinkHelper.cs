@@ -15,21 +15,21 @@ public sealed class __CalbevanScaleOCX3_SinkHelper : __CalbevanScaleOCX3
     public __CalbevanScaleOCX3_ReceiveSalePacketEventHandler m_ReceiveSalePacketDelegate;
     
     public void ReceiveSalePacket(
-        [global::System.Runtime.InteropServices.InAttribute()] byte SalePacket,
-        [global::System.Runtime.InteropServices.InAttribute()] string Information,
-        [global::System.Runtime.InteropServices.InAttribute()] string Message,
-        [global::System.Runtime.InteropServices.InAttribute()] short NetWeight,
-        [global::System.Runtime.InteropServices.InAttribute()] short Unite,
-        [global::System.Runtime.InteropServices.InAttribute()] double WholePrice,
-        [global::System.Runtime.InteropServices.InAttribute()] double WholeWeigth,
-        [global::System.Runtime.InteropServices.InAttribute()] string Barcode,
-        [global::System.Runtime.InteropServices.InAttribute()] short SaleStatus)
+        [global::System.Runtime.InteropServices.InAttribute()] byte Vazni,
+        [global::System.Runtime.InteropServices.InAttribute()] string DateStr,
+        [global::System.Runtime.InteropServices.InAttribute()] string TimeStr,
+        [global::System.Runtime.InteropServices.InAttribute()] short Memory,
+        [global::System.Runtime.InteropServices.InAttribute()] short FactorNo,
+        [global::System.Runtime.InteropServices.InAttribute()] double Price,
+        [global::System.Runtime.InteropServices.InAttribute()] double Weight,
+        [global::System.Runtime.InteropServices.InAttribute()] string IP,
+        [global::System.Runtime.InteropServices.InAttribute()] short ISRepeat)
     {
         // A sink whose delegate has been cleared still takes the call and drops it, so no null
         // delegate is ever invoked.
         if ((this.m_ReceiveSalePacketDelegate != null))
         {
-            this.m_ReceiveSalePacketDelegate(SalePacket, Information, Message, NetWeight, Unite, WholePrice, WholeWeigth, Barcode, SaleStatus);
+            this.m_ReceiveSalePacketDelegate(Vazni, DateStr, TimeStr, Memory, FactorNo, Price, Weight, IP, ISRepeat);
         }
     }
     
