@@ -30,10 +30,10 @@ namespace RENNOTIA.ExportDBDataToFile
         public static void SaveCompanyToXml(CompanyCollection companies)
         {
             var companiesSerializer = new XmlSerializer(typeof(CompanyCollection));
-            var rulesSettings = new XmlWriterSettings { Encoding = Encoding.UTF8, Indent = true };
+            var companiesSettings = new XmlWriterSettings { Encoding = Encoding.UTF8, Indent = true };
             // Create overwrites any existing file, and the whole collection is written each time.
-            using (XmlWriter rulesWriter = XmlWriter.Create(CompaniesXmlFileName, rulesSettings))
-                companiesSerializer.Serialize(rulesWriter, companies);
+            using (XmlWriter companiesWriter = XmlWriter.Create(CompaniesXmlFileName, companiesSettings))
+                companiesSerializer.Serialize(companiesWriter, companies);
         }
 
         /// <summary>

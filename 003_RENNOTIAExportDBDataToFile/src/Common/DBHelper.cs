@@ -45,10 +45,10 @@ namespace RENNOTIA.ExportDBDataToFile.Common
             Server server = new Server(svrConnection);
             // Materialising the list first means a failure while enumerating is raised here,
             // outside the per-database try.
-            List<Database> caderDBs = server.Databases.Cast<Database>().ToList();
+            List<Database> serverDatabases = server.Databases.Cast<Database>().ToList();
             List<DatabaseInfo> dbs = new List<DatabaseInfo>();
             DatabaseInfo dbInfo;
-            foreach (Database db in caderDBs)
+            foreach (Database db in serverDatabases)
             {
                 currentDatabase = db.Name;
                 try
@@ -129,7 +129,7 @@ namespace RENNOTIA.ExportDBDataToFile.Common
             DataColumn dutyPercent = new DataColumn("DutyPercent", Type.GetType("System.Decimal"));
             DataColumn taxPercent = new DataColumn("TaxPercent", Type.GetType("System.Decimal"));
             DataColumn itemDefaultPrice = new DataColumn("ItemDefaultPrice", Type.GetType("System.Decimal"));
-            DataColumn _description = new DataColumn("Description", Type.GetType("System.String"));
+            DataColumn description = new DataColumn("Description", Type.GetType("System.String"));
             DataColumn itemOpeningQuantity = new DataColumn("ItemOpeningQuantity", Type.GetType("System.Int32"));
             DataColumn itemOpeningPurchasePrice = new DataColumn("ItemOpeningPurchasePrice", Type.GetType("System.Decimal"));
             DataColumn maximumAmount = new DataColumn("MaximumAmount", Type.GetType("System.Decimal"));
@@ -140,7 +140,7 @@ namespace RENNOTIA.ExportDBDataToFile.Common
 
             DataTable item = new DataTable("Item");
             item.Columns.AddRange(new[]{type,code,title,barCode,iranCode,unitTitle,dutyPercent,taxPercent,itemDefaultPrice,
-                                              _description,itemOpeningQuantity,itemOpeningPurchasePrice,maximumAmount,
+                                              description,itemOpeningQuantity,itemOpeningPurchasePrice,maximumAmount,
                                               minimumAmount,tracingOnPurchasePrice,compoundBarcodeCode});
             return item;
         }
