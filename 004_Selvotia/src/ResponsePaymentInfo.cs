@@ -26,8 +26,8 @@ namespace Selvotia
         {
             Packet = ConvertBytesToString(rawData);
             // Drops the three header bytes; the footer stays and SeparateData stops on it.
-            var bytesWhitoutHedarAndFooter = GetBytesArray(rawData, 3);
-            var blockList = SeparateData(bytesWhitoutHedarAndFooter);
+            var bytesWithoutHeader = GetBytesArray(rawData, 3);
+            var blockList = SeparateData(bytesWithoutHeader);
             foreach (var block in blockList)
             {
                 if (block.Value == string.Empty)
@@ -104,19 +104,19 @@ namespace Selvotia
             {
                 return list;
             }
-            if (inData[0] == 0x40 && inData[1] == 0x40 && inData[2] == 0x40)
+            if (inData[0] == Constants.PacketFinishChar && inData[1] == Constants.PacketFinishChar && inData[2] == Constants.PacketFinishChar)
             {
                 return list;
             }
 
             var tag = SelvotiaTAGs.GetTitleOf(new[] { inData[0], inData[1] });
-            var lenght = (int)inData[2];
-            if (lenght + 3 > inData.Length)
+            int length = inData[2];
+            if (length + 3 > inData.Length)
             {
                 return list;
             }
             var value = string.Empty;
-            for (int i = 0; i < lenght; i++)
+            for (int i = 0; i < length; i++)
             {
                 value += (char)inData[i + 3];
             }
@@ -126,7 +126,7 @@ namespace Selvotia
 
             // Steps past this block's two tag bytes and one length byte plus its value before
             // reading the next.
-            var newData = GetBytesArray(inData, lenght + 3);
+            var newData = GetBytesArray(inData, length + 3);
             list.AddRange(SeparateData(newData));
 
             return list;

@@ -114,26 +114,26 @@ namespace Selvotia
         {
             if (!comPort.IsOpen) return;
 
-            var play = comPort.BytesToRead;
+            var bytesToRead = comPort.BytesToRead;
             // At the start of a reply, fewer than MinRecivedPacketSize bytes are left unread so
             // the next event reads them with the rest.
-            if (_reciveBuffer == null && play < Constants.MinRecivedPacketSize)
+            if (_reciveBuffer == null && bytesToRead < Constants.MinRecivedPacketSize)
             {
                 return;
             }
-            var inData = new byte[play];
-            comPort.Read(inData, 0, play);
+            var inData = new byte[bytesToRead];
+            comPort.Read(inData, 0, bytesToRead);
 
 
             byte[] allPackage;
             if (_reciveBuffer == null)
             {
-                allPackage = new byte[play];
+                allPackage = new byte[bytesToRead];
                 inData.CopyTo(allPackage, 0);
             }
             else
             {
-                allPackage = new byte[play + _reciveBuffer.Length];
+                allPackage = new byte[bytesToRead + _reciveBuffer.Length];
                 _reciveBuffer.CopyTo(allPackage, 0);
                 inData.CopyTo(allPackage, _reciveBuffer.Length);
             }
