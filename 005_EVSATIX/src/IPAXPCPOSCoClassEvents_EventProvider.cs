@@ -9,30 +9,10 @@ namespace EVSATIX
 	{
 		private void Init()
 		{
-			IConnectionPoint connectionPoint = null;
-			Guid riid = new Guid(new byte[]
-			{
-				78,
-				86,
-				82,
-				147,
-				69,
-				166,
-				111,
-				74,
-				155,
-				146,
-				97,
-				253,
-				246,
-				73,
-				220,
-				199
-			});
-			((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out connectionPoint);
+			Guid riid = typeof(IPAXPCPOSCoClassEvents).GUID;
 			// Cached so later subscriptions reuse the same connection point instead of looking it
 			// up again.
-			this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+			((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
 			// Holds every sink helper advised through this provider.
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
