@@ -20,13 +20,13 @@ namespace DatabaseSetup
             List<SgDatabaseInfo> dbs = UpdateInstallerHelper.GetSgDatabases(false);
             // Names are sorted descending by the number after the prefix, so the first one whose
             // suffix parses to a positive number is the highest: "Nornevel100" above "Nornevel99".
-            List<SgDatabaseInfo> dbs2 = dbs.Where(i => i.Name.StartsWith("Nornevel", StringComparison.OrdinalIgnoreCase)).OrderByDescending(i => { int number; int.TryParse(i.Name.Substring("Nornevel".Length), out number); return number; }).ToList();
-            if (dbs2.Count == 0)
+            List<SgDatabaseInfo> lastDatabases = dbs.Where(i => i.Name.StartsWith("Nornevel", StringComparison.OrdinalIgnoreCase)).OrderByDescending(i => { int number; int.TryParse(i.Name.Substring("Nornevel".Length), out number); return number; }).ToList();
+            if (lastDatabases.Count == 0)
                 txtDBName.Text = "Nornevel01";
             else
             {
                 int val = 0;
-                foreach (var item in dbs2)
+                foreach (var item in lastDatabases)
                 {
                     val = 0;
                     // The prefix is stripped and the rest parsed. A name like "NornevelTest" fails
@@ -70,7 +70,6 @@ namespace DatabaseSetup
                 LastPath = txtPath.Text;
                 btnCreate.Visible = false;
                 databaseUpdater.ClearLog();
-                ScriptEngine helper = new ScriptEngine(Session.Server, "master", Session.User, Session.Password, UpdateInstallerHelper.ApplicationName);
                 // Scripts and the title are only applied when the database was created without
                 // error.
                 string error = Helper.CreateDatabase(txtDBName.Text , txtPath.Text);

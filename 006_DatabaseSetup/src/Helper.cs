@@ -152,9 +152,9 @@ namespace DatabaseSetup
         public static bool DbNameIsvalid(string name)
         {
             bool allCharsAreDigitOrLetter = true;
-            int temp;
-            bool IsDigit = int.TryParse(name, out temp);
-            if (IsDigit)
+            int number;
+            bool isNumber = int.TryParse(name, out number);
+            if (isNumber)
             {
                 SgMessageBox.Show(Session.Language==Language.Farsi?"نام بانك اطلاعاتي بايد تركيبي از حروف لاتين و اعداد باشد":"Company name should be combination of alphabet and digits");
                 return false;
