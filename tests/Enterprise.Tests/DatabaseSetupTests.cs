@@ -10,7 +10,7 @@ namespace Enterprise.Tests
 {
     public class DatabaseSetupTests
     {
-        static readonly string Exe = ProgramRun.Exe("006_DatabaseSetup", "DatabaseSetup");
+        static readonly string Exe = ProgramRun.Exe("DatabaseSetup", "DatabaseSetup");
 
         /// <summary>An update package: a zip holding DBObjects with two scripts.</summary>
         static void WritePackage(string path)
