@@ -131,7 +131,7 @@ namespace ZALBENOR
             }
             // The ETX byte is part of the checked span even though it is not in the string passed
             // in.
-            cal = cal ^ 0x03;
+            cal = cal ^ PCPOSConsts.SERIALPOS_SNDRCV_FOOTER;
             return Convert.ToChar(cal); 
         }
         #endregion
@@ -230,19 +230,19 @@ namespace ZALBENOR
             try
             {
 
-                String p = "ZALBENOR.log";
+                String logPath = "ZALBENOR.log";
 
 
-                if (!System.IO.File.Exists(p))
+                if (!System.IO.File.Exists(logPath))
                 {
-                    using (System.IO.StreamWriter sw = System.IO.File.CreateText(p))
+                    using (System.IO.StreamWriter sw = System.IO.File.CreateText(logPath))
                     {
                         sw.WriteLine("ZALBENOR LOG");
                         sw.WriteLine("--------------");
                     }
                 }
 
-                using (System.IO.StreamWriter sw = System.IO.File.AppendText(p))
+                using (System.IO.StreamWriter sw = System.IO.File.AppendText(logPath))
                 {
                     string timee = DateTime.Now.ToShortDateString() + " " +
                      DateTime.Now.Hour.ToString().PadLeft(2,'0') + ":" +
@@ -342,7 +342,7 @@ namespace ZALBENOR
                 string data_buffer = "";
                 // Data is taken from index 4 up to frmbuflen-1 and is also capped at the buffer
                 // size, so a large length value cannot read past GlobalBuff.
-                for (int i = 4; i <= (frmbuflen - 1) && i < GlobalBuff.Length; i++)
+                for (int i = PCPOSConsts.START_LEN; i <= (frmbuflen - 1) && i < GlobalBuff.Length; i++)
                 {
                     data_buffer = data_buffer + Convert.ToChar(GlobalBuff[i]);
                 }
@@ -713,7 +713,7 @@ namespace ZALBENOR
                                   "0101" +   // Terminal Group
                                   TerminalNo.PadLeft(PCPOSConsts.PCPOS_TERMINAL_LEN, ' ') +
                                   MerchantNo +
-                                  BillNo.Length.ToString().PadLeft(2, '0') +
+                                  BillNo.Length.ToString().PadLeft(PCPOSConsts.PCPOS_BILLLEN_LEN, '0') +
                                   BillNo +
                                   Amount.PadLeft(PCPOSConsts.PCPOS_AMOUNT_LEN, '0') +
                                   TransDate +
@@ -729,10 +729,10 @@ namespace ZALBENOR
                 // "042".
                 frm_length = to_machine_data.Length + 2;
 
-                string senddata = System.Convert.ToChar(2) . ToString() +
+                string senddata = System.Convert.ToChar(PCPOSConsts.SERIALPOS_SNDRCV_HEADER) . ToString() +
                                   frm_length.ToString().PadLeft(3, '0') +
                                   to_machine_data +
-                                  System.Convert.ToChar(3).ToString() +
+                                  System.Convert.ToChar(PCPOSConsts.SERIALPOS_SNDRCV_FOOTER).ToString() +
                                   calculate_lrc(frm_length.ToString().PadLeft(3, '0') + to_machine_data).ToString();
 
 
