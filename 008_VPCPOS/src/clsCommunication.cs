@@ -129,8 +129,8 @@ namespace VPCPOS
 
 		public static void COMSetting()
 		{
-			Registry.SetValue("HKEY_CURRENT_USER\\PCPOS_Settings", "PortNumber", 1);
-			Registry.SetValue("HKEY_CURRENT_USER\\PCPOS_Settings", "BuadRate", 115200);
+			Registry.SetValue(keyName, "PortNumber", 1);
+			Registry.SetValue(keyName, "BuadRate", 115200);
 		}
 
 		public void open()

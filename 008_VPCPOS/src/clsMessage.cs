@@ -296,7 +296,7 @@ namespace VPCPOS
 
 		private string getStan()
 		{
-			string stan = (string)Registry.GetValue("HKEY_CURRENT_USER\\PCPOS_Settings", "stan", "000001");
+			string stan = (string)Registry.GetValue(keyName, "stan", "000001");
 			if (stan == null)
 			{
 				stan = "1".PadLeft(6, '0');
@@ -308,12 +308,11 @@ namespace VPCPOS
 		{
 			string text = this.getStan();
 			text = checked(Convert.ToInt64(text) % 999999L + 1L).ToString().PadLeft(6, '0');
-			Registry.SetValue("HKEY_CURRENT_USER\\PCPOS_Settings", "stan", text);
+			Registry.SetValue(keyName, "stan", text);
 		}
 
 		public int CreateMessage()
 		{
-			ASCIIEncoding asciiencoding = new ASCIIEncoding();
 			this._request.terminalID = this._request.terminalID.PadLeft(8, '0');
 			this._request._amount = this._request._amount.PadLeft(12, '0');
 			this._request._printStr = this._request._printStr.PadRight(24, ' ');
