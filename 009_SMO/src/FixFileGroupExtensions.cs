@@ -66,17 +66,17 @@ namespace SMO
                             script += " With (Drop_Existing = On) On [SGIndex_Data]";
                     }
                 }
-                var etl = new ScriptEngine(obj.Parent);
-                etl.RunScript(script);
+                var engine = new ScriptEngine(obj.Parent);
+                engine.RunScript(script);
 
                 var result = "";
                 // Failures come back as text, one message per line. An empty string means no
                 // messages were reported.
-                etl.ExceptionMessages.Cast<string>().ToList().ForEach(f => result += f + "\r\n");
+                engine.ExceptionMessages.Cast<string>().ToList().ForEach(f => result += f + "\r\n");
 
                 // Complete runs only when no messages were collected, so a script that fails
                 // partway is rolled back as a whole.
-                if (etl.ExceptionMessages.Count == 0)
+                if (engine.ExceptionMessages.Count == 0)
                     ts.Complete();
                 return result;
             }

@@ -37,29 +37,29 @@ namespace SMO
             {
                 // The foreign keys are copied into a list first because the loop drops and creates
                 // keys on the table. Enumerating the live collection while it changes would fail.
-                List<ForeignKey> list = tbl.ForeignKeys.Cast<ForeignKey>().ToList<ForeignKey>();
+                List<ForeignKey> list = tbl.ForeignKeys.Cast<ForeignKey>().ToList();
                 foreach (ForeignKey key in list)
                 {
                     // Only the first column is used in the name. A key on column RefCustomer of
                     // dbo.Order becomes FK_dbo_Order_RefCustomer, even when the key has more
                     // columns.
-                    string str = string.Format("FK_{0}_{1}_{2}", tbl.Schema, tbl.Name, key.Columns[0].Name);
-                    if (str != key.Name)
+                    string correctName = string.Format("FK_{0}_{1}_{2}", tbl.Schema, tbl.Name, key.Columns[0].Name);
+                    if (correctName != key.Name)
                     {
                         // The replacement key is fully described before the old one is dropped.
                         // Dropping first frees the name and stops two identical constraints from
                         // existing at once.
-                        ForeignKey key2 = new ForeignKey(tbl, str);
+                        ForeignKey newKey = new ForeignKey(tbl, correctName);
                         foreach (ForeignKeyColumn column in key.Columns)
                         {
-                            key2.Columns.Add(new ForeignKeyColumn(key2, column.Name, column.ReferencedColumn));
+                            newKey.Columns.Add(new ForeignKeyColumn(newKey, column.Name, column.ReferencedColumn));
                         }
-                        key2.DeleteAction = key.DeleteAction;
-                        key2.UpdateAction = key.UpdateAction;
-                        key2.ReferencedTable = key.ReferencedTable;
-                        key2.ReferencedTableSchema = key.ReferencedTableSchema;
+                        newKey.DeleteAction = key.DeleteAction;
+                        newKey.UpdateAction = key.UpdateAction;
+                        newKey.ReferencedTable = key.ReferencedTable;
+                        newKey.ReferencedTableSchema = key.ReferencedTableSchema;
                         key.Drop();
-                        key2.Create();
+                        newKey.Create();
                     }
                 }
                 scope.Complete();
@@ -71,7 +71,7 @@ namespace SMO
             // The list is taken before the loop because indexes are dropped and recreated inside
             // it. The name-clash check below reads the table's own collection, which holds the
             // indexes recreated so far.
-            List<Index> list = tbl.Indexes.Cast<Index>().ToList<Index>();
+            List<Index> list = tbl.Indexes.Cast<Index>().ToList();
             using (System.Transactions.TransactionScope scope = new System.Transactions.TransactionScope())
             {
                 foreach (Index index in list)
@@ -91,8 +91,8 @@ namespace SMO
                         }
                         if (correctName != index.Name)
                         {
-                            Index index2 = new Index();
-                            index2.Parent = tbl;
+                            Index newIndex = new Index();
+                            newIndex.Parent = tbl;
                             foreach (IndexedColumn column in index.IndexedColumns)
                             {
                                 // The base name gets each column name appended in key order. For a
@@ -109,29 +109,29 @@ namespace SMO
                             // If any index on the table already has the target name (compared
                             // case-insensitively), this index is dropped instead of being renamed.
                             // Two indexes with the same name cannot coexist.
-                            if (tbl.Indexes.Cast<Index>().Where<Index>(i => string.Compare(i.Name, correctName, true) == 0).Count<Index>() > 0)
+                            if (tbl.Indexes.Cast<Index>().Where(i => string.Compare(i.Name, correctName, true) == 0).Count() > 0)
                             {
                                 index.Drop();
                                 continue;
                             }
-                            index2.Name = correctName;
-                            foreach (IndexedColumn column3 in index.IndexedColumns)
+                            newIndex.Name = correctName;
+                            foreach (IndexedColumn column in index.IndexedColumns)
                             {
-                                index2.IndexedColumns.Add(new IndexedColumn(index2, column3.Name, column3.Descending) { IsIncluded = column3.IsIncluded });
+                                newIndex.IndexedColumns.Add(new IndexedColumn(newIndex, column.Name, column.Descending) { IsIncluded = column.IsIncluded });
                             }
-                            index2.IndexKeyType = index.IndexKeyType;
-                            index2.IsClustered = index.IsClustered;
-                            index2.IsFullTextKey = index.IsFullTextKey;
-                            index2.IsUnique = index.IsUnique;
-                            index2.PadIndex = index.PadIndex;
-                            index2.ParentXmlIndex = index.ParentXmlIndex;
-                            index2.PartitionScheme = index.PartitionScheme;
-                            index2.SecondaryXmlIndexType = index.SecondaryXmlIndexType;
-                            index2.SortInTempdb = index.SortInTempdb;
+                            newIndex.IndexKeyType = index.IndexKeyType;
+                            newIndex.IsClustered = index.IsClustered;
+                            newIndex.IsFullTextKey = index.IsFullTextKey;
+                            newIndex.IsUnique = index.IsUnique;
+                            newIndex.PadIndex = index.PadIndex;
+                            newIndex.ParentXmlIndex = index.ParentXmlIndex;
+                            newIndex.PartitionScheme = index.PartitionScheme;
+                            newIndex.SecondaryXmlIndexType = index.SecondaryXmlIndexType;
+                            newIndex.SortInTempdb = index.SortInTempdb;
                             // Drop comes before create so the copied properties can be applied
                             // under the new name without a clash.
                             index.Drop();
-                            index2.Create();
+                            newIndex.Create();
                         }
                     }
                     else
@@ -143,7 +143,7 @@ namespace SMO
                         {
                             // Single quotes are doubled in every part so each name stays inside
                             // its N'...' literal.
-                            string script = string.Format("EXEC sp_rename N'{0}.{1}.{2}', N'{3}'", new object[] { tbl.Schema.Replace("'", "''"), tbl.Name.Replace("'", "''"), index.Name.Replace("'", "''"), correctName.Replace("'", "''") });
+                            string script = string.Format("EXEC sp_rename N'{0}.{1}.{2}', N'{3}'", tbl.Schema.Replace("'", "''"), tbl.Name.Replace("'", "''"), index.Name.Replace("'", "''"), correctName.Replace("'", "''"));
                             ScriptEngine engine = new ScriptEngine(tbl.Parent);
                             engine.RunScript(script);
                             if (engine.ExceptionMessages.Count > 0)
@@ -210,19 +210,19 @@ namespace SMO
             // CustomerIsUsedAsBuyerByOrder. Column RefCustomer gives
             // InvalidCustomerForSavingOrder.
             string refName = fk.Columns[0].Name.Replace("Ref", "");
-            string str3 = "";
+            string roleSuffix = "";
             // The comparison ignores case, so RefCUSTOMER against Customer still adds no suffix.
             if (string.Compare(refName, fk.ReferencedTable, true) != 0)
             {
-                str3 = "As" + refName;
+                roleSuffix = "As" + refName;
             }
             if ((keyword == FkKeyword.Insert) || (keyword == FkKeyword.Update))
             {
-                fkRefName = string.Format("Invalid{0}ForSaving{1}{2}", fk.ReferencedTable, fk.Parent.Name, str3);
+                fkRefName = string.Format("Invalid{0}ForSaving{1}{2}", fk.ReferencedTable, fk.Parent.Name, roleSuffix);
             }
             if (keyword == FkKeyword.Delete)
             {
-                fkRefName = string.Format("{0}IsUsed{1}By{2}", fk.ReferencedTable, str3, fk.Parent.Name);
+                fkRefName = string.Format("{0}IsUsed{1}By{2}", fk.ReferencedTable, roleSuffix, fk.Parent.Name);
             }
             return fkRefName;
         }
@@ -250,7 +250,7 @@ namespace SMO
                 string.Format("\t\t\t<Keyword Name=\"{0}\"/>", keyword), 
                 "\t\t</Keywords>", 
                 "\t</Mapping>"
-             }.Cast<string>().ToArray<string>();
+             }.Cast<string>().ToArray();
         }
 
         private static string GetIndexMessage(Index idx)
@@ -288,28 +288,28 @@ namespace SMO
         /// </summary>
         private static string GetIndexFarsiMessage(Index idx)
         {
-            string str = "";
+            string farsiMessage = "";
             if (idx.IndexKeyType == IndexKeyType.DriPrimaryKey)
             {
-                str = string.Format(" كليد اصلي {0} تكراري است", (idx.Parent as TableViewBase).Name);
-                return str;
+                farsiMessage = string.Format(" كليد اصلي {0} تكراري است", (idx.Parent as TableViewBase).Name);
+                return farsiMessage;
             }
             if (idx.IsUnique || (idx.IndexKeyType == IndexKeyType.DriUniqueKey))
             {
                 if (idx.IndexedColumns.Count > 1)
                 {
-                    str = "تركيب ";
+                    farsiMessage = "تركيب ";
                 }
                 foreach (IndexedColumn column in idx.IndexedColumns)
                 {
-                    str = str + column.Name.Replace("Ref", "") + " و ";
+                    farsiMessage = farsiMessage + column.Name.Replace("Ref", "") + " و ";
                 }
                 // The separator between columns is three characters (space, letter, space), so
                 // three are removed to drop the last one.
-                str = str.Remove(str.Length - 3);
-                str = str + " در " + (idx.Parent as TableViewBase).Name + " بايد يكتا باشد";
+                farsiMessage = farsiMessage.Remove(farsiMessage.Length - 3);
+                farsiMessage = farsiMessage + " در " + (idx.Parent as TableViewBase).Name + " بايد يكتا باشد";
             }
-            return str;
+            return farsiMessage;
         }
 
         private static string[] GetIndexException(Index idx)
@@ -320,7 +320,7 @@ namespace SMO
                 string.Format("\t\t\t<Keyword Name=\"{0}\"/>", idx.Name), 
                 "\t\t</Keywords>", 
                 "\t</Mapping>"
-             }.Cast<string>().ToArray<string>();
+             }.Cast<string>().ToArray();
         }
 
         private static string GetIndexExceptionMessage(Index idx)
