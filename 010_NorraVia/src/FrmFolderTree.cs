@@ -34,7 +34,7 @@ namespace NorraVia
 			InitializeComponent();
 			// The helper must exist before Constructor, because the handlers it wires call into
 			// it.
-			peldaNex = new TalmeTec(showFiles);
+			folders = new TalmeTec(showFiles);
 			Constructor();
 		}
 
@@ -155,7 +155,7 @@ namespace NorraVia
 		
 		#region "       PRIVATE|PROTECTED VARIABLES     "
 		
-		TalmeTec peldaNex;
+		TalmeTec folders;
 		
 		internal System.Windows.Forms.ImageList ilIcons;
 		internal LabelX lblDisplayText;
@@ -387,7 +387,7 @@ namespace NorraVia
 			} finally {
 				//RESET CURSOR
 				System.Windows.Forms.Cursor.Current = Cursors.Default;
-				peldaNex = null;
+				folders = null;
 			}
 		}
 
@@ -401,7 +401,7 @@ namespace NorraVia
 				fxnConnection();
 				
 				//ADD FIXED DRIVES
-				string[] tempDrives = peldaNex.GetFixedDrives();
+				string[] tempDrives = folders.GetFixedDrives();
 				TreeNode myNode;
 				string strText;
 				// When GetFixedDrives returns null this loop throws, and the message goes to the
@@ -415,7 +415,7 @@ namespace NorraVia
 					myNode.Tag = strText;
 					// A full listing is run per drive only to decide whether it gets an expand
 					// glyph. Any non-null result counts, even an empty one.
-					if (Convert.ToBoolean(!(peldaNex.GetSubFolders(strText) == null))) {
+					if (folders.GetSubFolders(strText) != null) {
 						// The placeholder child makes the tree show an expander. fxnPopulateNode
 						// removes it before adding real entries.
 						myNode.Nodes.Add("Dummy");
@@ -480,10 +480,10 @@ namespace NorraVia
 					strPath = Convert.ToString(e.Node.Tag);
 					// A null listing makes the loop below throw, and that is reported by the
 					// catch.
-					Dictionary<string,bool> tempListing = peldaNex.GetSubFolders(strPath);
+					Dictionary<string,bool> tempListing = folders.GetSubFolders(strPath);
 					TreeNode nodSubnode;
 					string strText;
-					bool blnFile;
+					bool blnFolder;
 					foreach (string key in tempListing.Keys) {
 						strText = key;
 						
@@ -495,15 +495,15 @@ namespace NorraVia
 							// True here means the entry is a folder, because the listing's value
 							// is true only for files. Folders get closed and open icons and a
 							// placeholder, while files get icon 3 and no expander.
-							blnFile = !tempListing[key];
-							if (blnFile) {
+							blnFolder = !tempListing[key];
+							if (blnFolder) {
 								nodSubnode.ImageIndex = 1;
 								nodSubnode.SelectedImageIndex = 2;
 							} else {
 								nodSubnode.ImageIndex = 3;
 								nodSubnode.SelectedImageIndex = 3;
 							}
-							if (blnFile) {
+							if (blnFolder) {
 								nodSubnode.Nodes.Add("Dummy");
 							}
 						}
@@ -526,15 +526,15 @@ namespace NorraVia
 		{
 			try {
 				
-				peldaNex.Username = Username;
+				folders.Username = Username;
 				
-				peldaNex.Password = Password;
+				folders.Password = Password;
 				
-				peldaNex.Server = Server;
+				folders.Server = Server;
 				
-				peldaNex.ConnectionString = ConnectionString;
+				folders.ConnectionString = ConnectionString;
 
-				peldaNex.Timeout = 600L;
+				folders.Timeout = 600L;
 			} catch (Exception) {
 
 			}
