@@ -78,9 +78,9 @@ namespace Nortalia
                 // The enum member name doubles as the port name, so COM3 opens "COM3"; renaming a
                 // member changes which port is opened.
                 serialPort = new SerialPort(port.ToString());
-                serialPort.BaudRate = (int)9600;
-                serialPort.DataBits = (int)8;
-                serialPort.ReadTimeout = (int)timeout * 1000;
+                serialPort.BaudRate = 9600;
+                serialPort.DataBits = 8;
+                serialPort.ReadTimeout = timeout * 1000;
                 serialPort.WriteTimeout = 2000;
                 serialPort.Parity = Parity.None;
                 serialPort.Open();
@@ -103,9 +103,9 @@ namespace Nortalia
             try
             {
                 serialPort = new SerialPort(port.ToString());
-                serialPort.BaudRate = (int)9600;
-                serialPort.DataBits = (int)8;
-                serialPort.ReadTimeout = (int)timeout * 1000;
+                serialPort.BaudRate = 9600;
+                serialPort.DataBits = 8;
+                serialPort.ReadTimeout = timeout * 1000;
                 serialPort.WriteTimeout = 2000;
                 serialPort.Parity = Parity.None;
                 serialPort.Open();
@@ -129,10 +129,10 @@ namespace Nortalia
 
             try
             {
-                TransactionResult temp = new TransactionResult();
+                TransactionResult versionResult;
                 // The PING exchange proves the terminal answers before any purchase is sent; any
                 // non-Ok answer, or an exception, ends here as SerialPortError.
-                if (GetVersion(out temp) != CommandResult.Ok)
+                if (GetVersion(out versionResult) != CommandResult.Ok)
                     throw new Exception();
             }
             catch { return CommandResult.SerialPortError; }
@@ -147,10 +147,10 @@ namespace Nortalia
                 // Frame layout is 0x10 0x02, ASCII payload, 0x03 0x10, so the buffer is four bytes
                 // longer than the payload.
                 byte[] data = new byte[cmdBytes.Length + 4];
-                data[0] = (byte)(16);
-                data[1] = (byte)(02);
-                data[data.Length - 2] = (byte)(03);
-                data[data.Length - 1] = (byte)(16);
+                data[0] = 16;
+                data[1] = 2;
+                data[data.Length - 2] = 3;
+                data[data.Length - 1] = 16;
                 System.Array.Copy(cmdBytes, 0, data, 2, cmdBytes.Length);
 
                 byte[] buffer = new byte[1024];
@@ -165,7 +165,7 @@ namespace Nortalia
                 serialPort.Write(data, 0, data.Length);
                 // GetVersion leaves the timeout at the full value, and it is set again here so the
                 // purchase wait is always the configured number of seconds.
-                serialPort.ReadTimeout = (int)timeout * 1000;
+                serialPort.ReadTimeout = timeout * 1000;
                 //read result
                 byte[] responseData = ReadResponse(serialPort);
 
@@ -307,10 +307,10 @@ namespace Nortalia
                 string cmdStr = "00180001070000000" + 4 + "PING";
                 byte[] cmdBytes = System.Text.Encoding.ASCII.GetBytes(cmdStr);
                 byte[] data = new byte[cmdBytes.Length + 4];
-                data[0] = (byte)(16);
-                data[1] = (byte)(02);
-                data[data.Length - 2] = (byte)(03);
-                data[data.Length - 1] = (byte)(16);
+                data[0] = 16;
+                data[1] = 2;
+                data[data.Length - 2] = 3;
+                data[data.Length - 1] = 16;
                 System.Array.Copy(cmdBytes, 0, data, 2, cmdBytes.Length);
 
                 byte[] buffer = new byte[1024];
@@ -326,7 +326,7 @@ namespace Nortalia
                 serialPort.ReadTimeout = 2000;
                 //read result
                 byte[] responseData = ReadResponse(serialPort);
-                serialPort.ReadTimeout = (int)timeout * 1000;
+                serialPort.ReadTimeout = timeout * 1000;
 
                 if (responseData == null)
                 { 
