@@ -98,7 +98,6 @@ namespace WindowsFormsApplication1
             cmbxDivideType.SelectedIndex = 2;
 
             cmbConncectionType.SelectedIndex = 0;
-            var asd = PcPos.GetSerialPort().ToArray();
             cmbSerialPort.Items.AddRange(PcPos.GetSerialPort().ToArray());
             cmbConncectionType.SelectedIndex = 0;
             radRadioButtonAsync.IsChecked = true;
@@ -131,12 +130,12 @@ namespace WindowsFormsApplication1
                     for (int i = 0; i < multi.Length; i++)
                     {
                         var item = multi[i];
-                        var asd = new MultiMerchantPosDevider
+                        var merchant = new MultiMerchantPosDevider
                         {
                             Value = item.Split(':')[0],
                             Index = int.Parse(item.Split(':')[1])
                         };
-                        multiMerchants.Add(asd);
+                        multiMerchants.Add(merchant);
                     }
                     // The mode is chosen by the digit in the item text, tested in order from 1 to
                     // 4, so item captions must keep their leading number. SelectedItem is null
@@ -176,7 +175,7 @@ namespace WindowsFormsApplication1
                         // Subscribe before starting so a handler is attached by the time the
                         // result event is raised. PcPosSaleResult removes it again in async mode.
                         PcPos.OnPcPosResult += PcPosSaleResult;
-                        var res = PcPos.AsyncPcPosSaleTransaction();
+                        PcPos.AsyncPcPosSaleTransaction();
                         SaleAction.Text = "لغو خرید";
                     }
                     #endregion
@@ -206,7 +205,7 @@ namespace WindowsFormsApplication1
                         if (radRadioButtonAsync.IsChecked)
                         {
                             PcPos.OnPcPosResult += PcPosSaleResult;
-                            var res = PcPos.AsyncPcPosSaleTransaction();
+                            PcPos.AsyncPcPosSaleTransaction();
                             SaleAction.Text = "لغو خرید";
                         }
                         #endregion
@@ -215,8 +214,7 @@ namespace WindowsFormsApplication1
                         else if (radRadioButtonSync.IsChecked)
                         {
                             SaleAction.Text = "لغو خرید";
-                            var res = PcPos.SyncPcPosSaleTransaction();
-                            PcPosSaleResult(null,res);
+                            PcPosSaleResult(null, PcPos.SyncPcPosSaleTransaction());
                         }
                         #endregion
                     }
@@ -321,19 +319,19 @@ namespace WindowsFormsApplication1
                 // its last four, when shorter than 16), so "6037991234567890" becomes "60377890"
                 // and the process exits with 60377890. A number of up to 8 characters is used as
                 // it is, and an empty one becomes "0". Eight digits always fit in an int.
-                string ss = CardNo.Text;
-                if (ss.Length > 8)
+                string cardDigits = CardNo.Text;
+                if (cardDigits.Length > 8)
                 {
-                    ss = ss.Substring(0, 4) + ss.Substring(Math.Min(12, ss.Length - 4), 4);
+                    cardDigits = cardDigits.Substring(0, 4) + cardDigits.Substring(Math.Min(12, cardDigits.Length - 4), 4);
                 }
-                if (ss.Length < 1)
+                if (cardDigits.Length < 1)
                 {
-                    ss = "0";
+                    cardDigits = "0";
                 }
                 // The process ends here, inside the UI-thread delegate, right after the result was
                 // copied to the boxes, so the host sees only the exit code. An empty card number
                 // exits with 0, which is the same code the constructor's outer catch uses.
-                Environment.Exit(int.Parse(ss));
+                Environment.Exit(int.Parse(cardDigits));
             }));
         }
 
@@ -386,14 +384,14 @@ namespace WindowsFormsApplication1
                 }
 
 
-                searchPos.OnSearchPcPos += test_OnSearchPcPos;
+                searchPos.OnSearchPcPos += searchPos_OnSearchPcPos;
                 btnSearchPos.Text = "لغو جستجو";
             }
             else
             {
                 // Detach first so that a result arriving during the abort is not added to the
                 // tree.
-                searchPos.OnSearchPcPos -= test_OnSearchPcPos;
+                searchPos.OnSearchPcPos -= searchPos_OnSearchPcPos;
                 searchPos.AborSearchOperation();
                 btnSearchPos.Text = "جستجو";
             }
@@ -401,23 +399,23 @@ namespace WindowsFormsApplication1
 
         }
 
-        private void test_OnSearchPcPos(object sender, System.Collections.Generic.IEnumerable<PosDevice> SearchResult)
+        private void searchPos_OnSearchPcPos(object sender, System.Collections.Generic.IEnumerable<PosDevice> SearchResult)
         {
             Invoke(new MethodInvoker(delegate
             {
-                foreach (var results in SearchResult)
+                foreach (var device in SearchResult)
                 {
-                    RadTreeNode Header1 = new RadTreeNode(results.MerchantName)
+                    RadTreeNode header = new RadTreeNode(device.MerchantName)
                     {
                         CheckType = CheckType.CheckBox
                     };
                     // Child order is fixed: index 2 holds the IP and index 3 the port, which the
                     // payment handlers read back from the selected node.
-                    Header1.Nodes.Add(new RadTreeNode(results.MerchantId));
-                    Header1.Nodes.Add(new RadTreeNode(results.TerminalId));
-                    Header1.Nodes.Add(new RadTreeNode(results.IpAdress));
-                    Header1.Nodes.Add(new RadTreeNode(results.Port));
-                    radTreeView1.Nodes.Add(Header1);
+                    header.Nodes.Add(new RadTreeNode(device.MerchantId));
+                    header.Nodes.Add(new RadTreeNode(device.TerminalId));
+                    header.Nodes.Add(new RadTreeNode(device.IpAdress));
+                    header.Nodes.Add(new RadTreeNode(device.Port));
+                    radTreeView1.Nodes.Add(header);
                     radTreeView1.Update();
                     radTreeView1.Refresh();
                 }
@@ -426,7 +424,7 @@ namespace WindowsFormsApplication1
             }));
             // Detached after the first batch, so each search shows one batch of results in the
             // tree.
-            searchPos.OnSearchPcPos -= test_OnSearchPcPos;
+            searchPos.OnSearchPcPos -= searchPos_OnSearchPcPos;
         }
         #endregion
 
@@ -465,7 +463,7 @@ namespace WindowsFormsApplication1
                         {
                             PcPos.OnPcPosResult += PcPosPayBillResult;
                             BillAction.Text = "لغو پرداخت قبض";
-                            var res = PcPos.AsyncPcPosPayBillTransaction();
+                            PcPos.AsyncPcPosPayBillTransaction();
                         }
                         #endregion
 
@@ -497,7 +495,7 @@ namespace WindowsFormsApplication1
                         if (radRadioButtonAsync.IsChecked)
                         {
                             PcPos.OnPcPosResult += PcPosPayBillResult;
-                            var res = PcPos.AsyncPcPosPayBillTransaction();
+                            PcPos.AsyncPcPosPayBillTransaction();
                             BillAction.Text = "لغو پرداخت قبض";
                         }
                         #endregion
@@ -578,7 +576,7 @@ namespace WindowsFormsApplication1
                         {
                             PcPos.OnPcPosResult += PcPos_OnPcPosInquiredSaleResult;
                             btnInquiredSalePayBill.Text = "لغو پرداخت قبض";
-                            var res = PcPos.AsyncPcPosInquiriedSaleIdentifiedTransaction();
+                            PcPos.AsyncPcPosInquiriedSaleIdentifiedTransaction();
                         }
                         #endregion
 
@@ -611,7 +609,7 @@ namespace WindowsFormsApplication1
                         if (radRadioButtonAsync.IsChecked)
                         {
                             PcPos.OnPcPosResult += PcPos_OnPcPosInquiredSaleResult;
-                            var res = PcPos.AsyncPcPosInquiriedSaleIdentifiedTransaction();
+                            PcPos.AsyncPcPosInquiriedSaleIdentifiedTransaction();
                             btnInquiredSalePayBill.Text = "لغو پرداخت قبض";
                         }
                         #endregion
@@ -644,10 +642,9 @@ namespace WindowsFormsApplication1
         private void PcPos_OnPcPosInquiredSaleResult(object sender, PosResult e)
         {
             PcPos.OnPcPosResult -= PcPos_OnPcPosInquiredSaleResult;
-            MethodInvoker method = null;
             if (this.InvokeRequired)
             {
-                if (method == null) method = delegate ()
+                MethodInvoker method = delegate ()
                  {
                      txtPacketTypeInquiredSale.Text = e.PacketType;
                      txtInquiredSaleResponseCode.Text = e.ResponseCode;
@@ -716,7 +713,7 @@ namespace WindowsFormsApplication1
                         {
                             PcPos.OnPcPosResult += PcPos_OnPcPosResult_IdentifiedSaleOrganization;
                             btnPayBillInquiredSaleOrganization.Text = "لغو پرداخت قبض";
-                            var res = PcPos.AsyncPcPosSaleOrganizationTransaction();
+                            PcPos.AsyncPcPosSaleOrganizationTransaction();
                         }
                         #endregion
 
@@ -749,7 +746,7 @@ namespace WindowsFormsApplication1
                         if (radRadioButtonAsync.IsChecked)
                         {
                             PcPos.OnPcPosResult += PcPos_OnPcPosResult_IdentifiedSaleOrganization;
-                            var res = PcPos.AsyncPcPosSaleOrganizationTransaction();
+                            PcPos.AsyncPcPosSaleOrganizationTransaction();
                             btnPayBillInquiredSaleOrganization.Text = "لغو پرداخت قبض";
                         }
                         #endregion
@@ -782,10 +779,9 @@ namespace WindowsFormsApplication1
         private void PcPos_OnPcPosResult_IdentifiedSaleOrganization(object sender, PosResult e)
         {
             PcPos.OnPcPosResult -= PcPos_OnPcPosResult_IdentifiedSaleOrganization;
-            MethodInvoker method = null;
             if (this.InvokeRequired)
             {
-                if (method == null) method = delegate ()
+                MethodInvoker method = delegate ()
                 {
                     txtSaleAmountInquiredSaleOrganization.Text = e.Amount;
                     txtPacketTypeInquiredSaleOrganization.Text = e.PacketType;
