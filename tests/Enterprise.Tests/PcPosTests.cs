@@ -4,7 +4,7 @@ namespace Enterprise.Tests
 {
     public class PcPosTests
     {
-        static readonly string Exe = ProgramRun.Exe("012_WindowsFormsApplication1", "WindowsFormsApplication1");
+        static readonly string Exe = ProgramRun.Exe("WindowsFormsApplication1", "WindowsFormsApplication1");
         const int TerminalPort = 18100;
 
         [Fact]
