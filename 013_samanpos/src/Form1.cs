@@ -62,7 +62,7 @@ namespace samanpos
             try
             {
                 // A missing or unparsable amount exits with -2.
-                TransFee = double.Parse(((string[])Environment.GetCommandLineArgs())[2]);
+                TransFee = double.Parse(Environment.GetCommandLineArgs()[2]);
             }
             catch
             {
@@ -73,15 +73,15 @@ namespace samanpos
 
             //شماره فاکتور
             string Item2, InvoiceNo = "";
-            if (((string[])Environment.GetCommandLineArgs()).Count() > 3) InvoiceNo = ((string[])Environment.GetCommandLineArgs())[3];
+            if (Environment.GetCommandLineArgs().Count() > 3) InvoiceNo = Environment.GetCommandLineArgs()[3];
 
             //مشتری
             string Item1, Customer = "";
-            if (((string[])Environment.GetCommandLineArgs()).Count() > 4)
-                Customer = ((string[])Environment.GetCommandLineArgs())[4];
+            if (Environment.GetCommandLineArgs().Count() > 4)
+                Customer = Environment.GetCommandLineArgs()[4];
 
             // The "0" default keeps the 16-digit check false when no card number comes back.
-            string Customer3 = "0";
+            string CustomerPan = "0";
             string ResponseCodeAfterTrans = "", ConfirmTransAfterTrans = "";
 
             // ایجاد یک شی از این کلاس 
@@ -142,7 +142,7 @@ namespace samanpos
                         string TerminalId = root.Root.Element("TerminalId").Value;
                         string SerialNumber = root.Root.Element("SerialNumber").Value;
                         string BatchNumber = root.Root.Element("BatchNumber").Value;
-                        Customer3 = root.Root.Element("CustomerPan").Value;
+                        CustomerPan = root.Root.Element("CustomerPan").Value;
                         string DateTim = root.Root.Element("DateTime").Value;
                         ResponseCodeAfterTrans = root.Root.Element("ResponseCode").Value;
                         string ReferenceNumber = root.Root.Element("ReferenceNumber").Value;
@@ -166,9 +166,9 @@ namespace samanpos
             // A confirmed sale exits with the first four and last four digits of the 16-digit card
             // number joined; for example, a card starting 6037 and ending 1234 exits with
             // 60371234.
-            if (ConfirmTransAfterTrans == "Yes" && Customer3.Length == 16)
+            if (ConfirmTransAfterTrans == "Yes" && CustomerPan.Length == 16)
             {
-                Environment.Exit(int.Parse(Customer3.Substring(0, 4) + Customer3.Substring(12, 4)));
+                Environment.Exit(int.Parse(CustomerPan.Substring(0, 4) + CustomerPan.Substring(12, 4)));
             }
             else
             {
