@@ -5,7 +5,7 @@ namespace Enterprise.Tests
 {
     public class SamanposTests
     {
-        static readonly string Exe = ProgramRun.Exe("013_samanpos", "samanpos");
+        static readonly string Exe = ProgramRun.Exe("samanpos", "samanpos");
 
         [Fact]
         public void ConfirmedSaleExitsWithTheCardsFirstAndLastFourDigits()
