@@ -40,14 +40,14 @@ namespace sendfile
                         f.Close();
                         System.Environment.Exit(20);
                     }
-                    byte[] m_Bytes = new byte[size];
-                    f.Read(m_Bytes, 0, size);
+                    byte[] bytes = new byte[size];
+                    f.Read(bytes, 0, size);
 
 
-                    sefaresh.doit get = new sefaresh.doit();
+                    sefaresh.doit service = new sefaresh.doit();
                     // Settings are sent as one string, with each of the four fields followed by a
                     // semicolon.
-                    string s1 = get.Savepicture(arg[2] + ";" + arg[3] + ";" + arg[4] + ";" + arg[6] + ";", m_Bytes);
+                    service.Savepicture(arg[2] + ";" + arg[3] + ";" + arg[4] + ";" + arg[6] + ";", bytes);
 
                     f.Close();
                     System.Environment.Exit(0);
