@@ -5,7 +5,7 @@ namespace Enterprise.Tests
 {
     public class SendfileTests
     {
-        static readonly string Exe = ProgramRun.Exe("014_sendfile", "sendfile");
+        static readonly string Exe = ProgramRun.Exe("sendfile", "sendfile");
         const int ServicePort = 18090;
 
         [Fact]
